@@ -188,7 +188,7 @@ namespace DataStructure
                 foreach (Newtonsoft.Json.Linq.JToken c in Newtonsoft.Json.Linq.Extensions.AsJEnumerable(jsonObject))
                 {
                     Newtonsoft.Json.Linq.JProperty p = (Newtonsoft.Json.Linq.JProperty)c;
-                    h[p.Name] = JPropertyToObj(p.Value, typeof(String));
+                    h[p.Name] = Utils.JPropertyToObj(p.Value, typeof(String));
                 }
                 return h;
             }

@@ -5,6 +5,7 @@ using RENVALOR.AsyncTaskEvent;
 using System.Runtime.InteropServices;
 using RENVALOR.ThreadMode;
 using System.Threading;
+using ThreadPool = RENVALOR.ThreadMode.ThreadPool;
 using RENVALOR.OSS;
 
 namespace RENVALOR {
