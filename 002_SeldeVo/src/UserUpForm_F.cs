@@ -12,6 +12,9 @@ using System.Windows.Forms;
 using RENVALOR;
 using RENVALOR.AsyncTask;
 using RENVALOR.AsyncTaskEvent;
+using AsyncTaskEvent = RENVALOR.AsyncTaskEvent;
+using ImageClass = DataStructure.FileClass;
+using Resources = SeldeVo.Properties.Resources;
 
 namespace SeldeVo
 {
@@ -403,7 +406,7 @@ namespace SeldeVo
             var vs = new List<int>();
             for (int i = 0; i < tagList.CheckedItems.Count; i++)
             {
-                int tg = ((tagList.CheckedItems[i] as itemEx).Tag as PackTag).Id;
+                int tg = ((tagList.CheckedItems[i] as Controls.ItemEx).tag as PackTag).Id;
                 vs.Add(tg);
             }
             return vs;

@@ -6,6 +6,7 @@ using AxWMPLib;
 using DataStructure;
 using SeldeVo.Properties;
 using SeldeVo.Root;
+using Resources = DataStructure.Resources;
 
 namespace SeldeVo.Controls
 {
