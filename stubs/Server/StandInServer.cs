@@ -46,7 +46,7 @@ namespace SeldeVoServer
         {
             folder = objectFolder;
             Directory.CreateDirectory(folder);
-            string tagFile = Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "tags.json");
+            string tagFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tags.json");
             tags = JArray.Parse(File.ReadAllText(tagFile, Encoding.UTF8));
         }
 
@@ -118,7 +118,7 @@ namespace SeldeVoServer
         string Api(string path, HttpListenerRequest req)
         {
             NameValueCollection q = req.QueryString;
-            if (req.HttpMethod == "POST")
+            if (req.HttpMethod != "GET")
                 q = HttpUtility.ParseQueryString(new StreamReader(req.InputStream, Encoding.UTF8).ReadToEnd());
             lock (gate)
             {
