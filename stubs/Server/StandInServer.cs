@@ -267,7 +267,7 @@ namespace SeldeVoServer
                 r["pid"] = packId;
                 resources.Add(r);
             }
-            var tids = new JArray((q["tids"] ?? "0").Split(',').Select(int.Parse));
+            var tids = new JArray((q["tids"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse));
             packs.Add(new JObject
             {
                 { "id", packId }, { "name", q["name"] }, { "type", type }, { "msg", q["msg"] ?? "" },
