@@ -35,27 +35,27 @@ namespace DataStructure
         public static string getFilePath(string file)
         {
             //去掉文件名， 只剩路径
-            if (file.LastIndexOf("\\") < 0)
+            if (file.LastIndexOfAny(new[] { '\\', '/' }) < 0)
             {
                 return "";
             }
 
-            return file.Substring(0, file.LastIndexOf("\\"));
+            return file.Substring(0, file.LastIndexOfAny(new[] { '\\', '/' }));
         }
 
         // 取得最后一个文件夹的名字.......\\aaa
         public static string getEndFolder(string path)
         {
-            // Whole string when there is no backslash, since LastIndexOf gives -1 and the
+            // Whole string when there is no separator, since LastIndexOfAny gives -1 and the
             // substring starts at 0.
-            return path.Substring(path.LastIndexOf("\\") + 1);
+            return path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         // 取得文件的文件名    ..\\aaa.txt
         public static string getFileName(string file)
         {
             if (file == null || file == "") return "";
-            return file.Substring(file.LastIndexOf("\\") + 1);
+            return file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         // 取得文件的后缀 ..\\aaa.txt
@@ -206,7 +206,7 @@ namespace DataStructure
                 BulidDir(getFilePath(path));
                 // The extension is appended, so pass the path without one; "a\b" is written as
                 // "a\b.jpg".
-                image.Save(path + ".jpg", ImageFormat.Jpeg);
+                image.Save((path + ".jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
                 return true;
             }
             catch
@@ -221,7 +221,7 @@ namespace DataStructure
             try
             {
                 BulidDir(getFilePath(path));
-                image.Save(path + ".png", ImageFormat.Png);
+                image.Save((path + ".png").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Png);
                 return true;
             }
             catch

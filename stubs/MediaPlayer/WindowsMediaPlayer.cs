@@ -48,7 +48,7 @@ namespace WMPLib
 
     public class WindowsMediaPlayer
     {
-        private string url = "";
+        public string URL = "";
         public Settings settings = new Settings();
         public Controls controls;
         public WMPPlayState playState = WMPPlayState.wmppsUndefined;
@@ -57,19 +57,6 @@ namespace WMPLib
         public WindowsMediaPlayer()
         {
             controls = new Controls(this);
-        }
-
-        /// <summary>
-        /// A new URL stops what played before, as the real player does.
-        /// </summary>
-        public string URL
-        {
-            get { return url; }
-            set
-            {
-                controls.stop();
-                url = value ?? "";
-            }
         }
 
         internal void setState(WMPPlayState s)

@@ -131,14 +131,14 @@ namespace SeldeVo.Tests
         /// <summary>
         /// A picture pack of type whose n pictures are stored: each file in 1-预览, 2-原图 and 4-540P.
         /// </summary>
-        public static ResPack PicturePack(int type, int n, string name = null)
+        public static ResPack PicturePack(int type, int n, params int[] tids)
         {
             var files = new Hashtable();
             for (int i = 0; i < n; i++)
                 files["p" + i + ".png"] = Store(Png());
-            var pack = new ResPack { Name = name ?? "图包" + Guid.NewGuid().ToString("N").Substring(0, 4), Type = type, PicMD5 = Store(Png()) };
+            var pack = new ResPack { Name = "图包" + Guid.NewGuid().ToString("N").Substring(0, 4), Type = type, PicMD5 = Store(Png()) };
             pack.ResList = new Hashtable { { "1-预览", files }, { "2-原图", files }, { "4-540P", files }, { "3-720P", new Hashtable() } };
-            pack.TidList = new List<int> { 0 };
+            pack.TidList = tids.ToList();
             pack.Id = PostPack(pack);
             return pack;
         }
@@ -163,12 +163,17 @@ namespace SeldeVo.Tests
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
+        public static void Move(Control c, int x, int y)
+        {
+            Call(c, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+        }
+
         /// <summary>
         /// Moves the pointer to (x, y) of a control and presses there, as a user's click does.
         /// </summary>
         public static void Click(Control c, int x, int y)
         {
-            Call(c, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Move(c, x, y);
             Call(c, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
             Call(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
@@ -176,8 +181,8 @@ namespace SeldeVo.Tests
 
     /// <summary>
     /// Answers the modal windows the program opens, as a user would: message boxes and the
-    /// download dialog are read and closed, the folder dialog is given Folder, and a form of
-    /// another kind is handed to OnForm.
+    /// download dialog are read and closed, the folder dialog is given Folder, a file dialog is
+    /// cancelled, and a form of another kind is handed to OnForm.
     /// </summary>
     public class Modals : IDisposable
     {
@@ -207,10 +212,13 @@ namespace SeldeVo.Tests
                 }
                 else if (kind == "DialogForm" && f.GetType().Namespace != "SeldeVo")
                 {
-                    FolderAsked++;
-                    var dialog = (FolderBrowserDialog)Env.Private(f, "owner");
-                    dialog.SelectedPath = Folder;
-                    f.DialogResult = Folder == null ? DialogResult.Cancel : DialogResult.OK;
+                    var dialog = Env.Private(f, "owner") as FolderBrowserDialog;
+                    if (dialog != null)
+                    {
+                        FolderAsked++;
+                        dialog.SelectedPath = Folder;
+                    }
+                    f.DialogResult = dialog == null || Folder == null ? DialogResult.Cancel : DialogResult.OK;
                 }
                 else if (f is SeldeVo.DialogForm)
                 {
