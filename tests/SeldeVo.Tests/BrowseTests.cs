@@ -114,9 +114,14 @@ namespace SeldeVo.Tests
 
                 // The pointer over a pack: its name in the tooltip, its fitted preview picture.
                 Point p = Centre(main.pack1, 0);
-                Env.Move(main.pack1, p.X, p.Y);
                 object placeholder = Env.Private(Env.Private(main.pack1, "function"), "null_image");
-                Env.Wait(() => main.pack1.getCurrentImage() != placeholder);
+                // Moved again before each look: the display's own pointer may cross the window.
+                Env.Wait(() =>
+                {
+                    Env.Move(main.pack1, p.X, p.Y);
+                    return main.pack1.getCurrentImage() != placeholder;
+                });
+                Env.Move(main.pack1, p.X, p.Y);
                 Assert.Equal(new Size(main.pack1.PWidth, main.pack1.PHeight), main.pack1.getCurrentImage().Size);
                 Env.Call(main.pack1, "OnMouseHover", EventArgs.Empty);
                 Assert.StartsWith(packs[20].Name, main.pack1.toolTip1.GetToolTip(main.pack1));
