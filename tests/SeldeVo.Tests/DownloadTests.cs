@@ -1,0 +1,110 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataStructure;
+using Newtonsoft.Json.Linq;
+using RENVALOR;
+using SeldeVo.Controls;
+using SeldeVo.Root;
+using Xunit;
+
+namespace SeldeVo.Tests
+{
+    /// <summary>
+    /// Downloads from the main window: one music file, and a whole pack through DownForm.
+    /// </summary>
+    public class DownloadTests
+    {
+        public DownloadTests()
+        {
+            Env.Init();
+        }
+
+        static Main OpenPack(ResPack pack)
+        {
+            var main = new Main();
+            main.Show();
+            main.function.selectType(pack.Type);
+            Env.Wait(() => main.pack1.Items.Cast<ListViewItem>().Any(i => i.Text == pack.Name));
+            main.function.openPack((ResPack)main.pack1.Items.Cast<ListViewItem>().First(i => i.Text == pack.Name).Tag, null);
+            return main;
+        }
+
+        static int DownCount(ResPack pack)
+        {
+            return (int)JArray.Parse(Utils.FetchUrl(WebClass.getPackListStr(pack.Type, "全部", 1))).First(p => (int)p["id"] == pack.Id)["downcount"];
+        }
+
+        [Fact]
+        public void Download_of_one_music_file_asks_for_the_folder_once_logs_and_saves_it()
+        {
+            ResPack pack = Env.MusicPack(3, "晨.mp3", "暮.mp3");
+            TempVar.SavePath.Remove(3);
+            string folder = Env.Dir("music-save");
+            using (var modals = new Modals { Folder = folder })
+            using (Main main = OpenPack(pack))
+            {
+                ResourcesM grid = main.resourcePanel1.resourcesM1;
+                Env.Wait(() => grid.Rows.Count == 2);
+                foreach (int row in new[] { 0, 1 })
+                {
+                    Env.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["colDown"].Index, row));
+                    Env.Wait(() => modals.Texts.Count == row + 1);
+                }
+                Assert.Equal(new[] { "下载成功。", "下载成功。" }, modals.Texts);
+                Assert.Equal(1, modals.FolderAsked);
+                foreach (var res in grid.function.mainList)
+                    Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, res.RName)));
+                Env.Wait(() => DownCount(pack) == 2);
+            }
+        }
+
+        [Fact]
+        public void Whole_picture_pack_saves_each_ticked_size_into_the_packs_folder()
+        {
+            ResPack pack = Env.PicturePack(1, 2);
+            string folder = Env.Dir("pack-save");
+            using (var modals = new Modals { Folder = folder })
+            using (Main main = OpenPack(pack))
+            {
+                Env.Wait(() => main.resourcePanel1.resourcesP1.Items.Count == 2);
+                string offered = null;
+                modals.OnForm = f =>
+                {
+                    var down = (DownForm)f;
+                    offered = string.Join(",", new[] { down.chbyuan, down.chb540, down.chb720, down.chbshu }.Where(c => c.Enabled && c.Checked).Select(c => c.Text));
+                    down.chb540.Checked = false;
+                    // Clicked after this tick returns, so the dialogs it opens are answered too.
+                    down.BeginInvoke(new Action(down.btnDown.PerformClick));
+                };
+                main.resourcePanel1.btnAll.PerformClick(); // returns when DownForm closes
+                Assert.Equal("原图,540P", offered); // the first picture has no 720P or 960P
+                Assert.Equal("下载完成，文件保存在：\n" + folder, modals.Texts.Single());
+            }
+            string saved = Path.Combine(folder, pack.Name);
+            Assert.Equal(new[] { pack.Name + "_1_原图.jpg", pack.Name + "_2_原图.jpg" },
+                Directory.GetFiles(saved).Select(Path.GetFileName).OrderBy(n => n));
+            using (var img = Image.FromFile(Path.Combine(saved, pack.Name + "_1_原图.jpg")))
+                Assert.Equal(new Size(64, 48), img.Size);
+        }
+
+        [Fact]
+        public void Whole_music_pack_saves_every_file()
+        {
+            ResPack pack = Env.MusicPack(4, "一.mp3", "二.mp3", "三.mp3");
+            string folder = Env.Dir("se-save");
+            using (var modals = new Modals { Folder = folder })
+            using (Main main = OpenPack(pack))
+            {
+                ResourcesM grid = main.resourcePanel1.resourcesM1;
+                Env.Wait(() => grid.Rows.Count == 3);
+                main.resourcePanel1.btnAll.PerformClick();
+                Assert.Equal("下载完成，文件保存在：\n" + folder, modals.Texts.Single());
+                foreach (var res in grid.function.mainList)
+                    Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, pack.Name, res.RName)));
+            }
+        }
+    }
+}
