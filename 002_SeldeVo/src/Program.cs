@@ -22,7 +22,7 @@ namespace SeldeVo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new SeldeVo.Main());
-            AsyncTaskManager.Instance().Shutdown();
+            AsyncTaskManager.Instance().Shutdown(true);
         }
     }
 }
