@@ -186,6 +186,8 @@ namespace SeldeVo.Tests
             Assert.Equal(3, Utils.FileSize(file));
             Assert.Equal(0, Utils.FileSize(Path.Combine(dir, "missing")));
             Assert.Equal("41C3A9", Utils.HexEncode("Aé"));
+            Assert.Equal("素材包..", RootClass.getStringByLength("素材包名字", 7)); // a wide character counts two
+            Assert.Equal("pack_12", RootClass.getStringByLength("pack_12", 7));
 
             var h = Utils.JsonToHash("{\"ret\":1,\"msg\":\"好\",\"none\":null}");
             Assert.Equal("1", h["ret"]);
