@@ -54,8 +54,8 @@ namespace SeldeVo.Controls
                 acf.eventSuccess += ac_eventSuccess;
                 acts.Add(acf);
                 acf.load(WebClass.StrToHex(pack.PicMD5), false, true, main.type, main.PWidth, main.PHeight);
+                addItem(pack);
             }
-            BindData();
         }
 
         void ac_eventSuccess(TaskEvent t)
@@ -71,10 +71,16 @@ namespace SeldeVo.Controls
             main.Items.Clear();
             foreach (ResPack pack in mainList)
             {
-                ListViewItem lvi = new ListViewItem(pack.Name);
-                lvi.Tag = pack;
-                main.Items.Add(lvi);
+                addItem(pack);
             }
+        }
+
+        // Appended, not rebound, so the list keeps its place when a page is added.
+        void addItem(ResPack pack)
+        {
+            ListViewItem lvi = new ListViewItem(pack.Name);
+            lvi.Tag = pack;
+            main.Items.Add(lvi);
         }
 
         #region 鼠标与绘画
