@@ -254,6 +254,7 @@ namespace SeldeVo
             {
                 DialogForm form = new DialogForm(TempVar.SavePath[currentPack.Type].ToString());
                 form.ShowDialog();
+                form.Dispose();
                 main.Close();
             }
         }

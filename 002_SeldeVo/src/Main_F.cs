@@ -174,7 +174,8 @@ namespace SeldeVo
 
         public void openUpload()
         {
-            new UserUpForm().ShowDialog();
+            using (UserUpForm form = new UserUpForm())
+                form.ShowDialog();
             if (currentType != 0)
                 selectTag(currentTag);
         }

@@ -27,9 +27,14 @@ namespace SeldeVo.Tests
             var main = new Main();
             main.Show();
             main.function.selectType(pack.Type);
+            OpenPack(main, pack);
+            return main;
+        }
+
+        static void OpenPack(Main main, ResPack pack)
+        {
             Env.Wait(() => main.pack1.Items.Cast<ListViewItem>().Any(i => i.Text == pack.Name));
             main.function.openPack((ResPack)main.pack1.Items.Cast<ListViewItem>().First(i => i.Text == pack.Name).Tag, null);
-            return main;
         }
 
         static int DownCount(ResPack pack)
@@ -104,6 +109,44 @@ namespace SeldeVo.Tests
                 Assert.Equal("下载完成，文件保存在：\n" + folder, modals.Texts.Single());
                 foreach (var res in grid.function.mainList)
                     Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, pack.Name, res.RName)));
+            }
+        }
+
+        [Fact]
+        public void Closed_upload_and_download_windows_are_disposed_so_finalizers_leave_the_program_up()
+        {
+            ResPack pack = Env.PicturePack(1, 1);
+            using (var modals = new Modals { Folder = Env.Dir("closed-forms") })
+            using (Main main = OpenPack(pack))
+            {
+                // Clicked after the tick returns, so the dialogs they open are answered too.
+                modals.OnForm = f => f.BeginInvoke(new Action(() =>
+                {
+                    var up = f as UserUpForm;
+                    if (up == null)
+                    {
+                        ((DownForm)f).btnDown.PerformClick();
+                        return;
+                    }
+                    up.btnOpen.PerformClick();
+                    up.btnOK.PerformClick(); // refused: no tag
+                    up.Close();
+                }));
+                for (int i = 0; i < 2; i++)
+                {
+                    main.function.openUpload();
+                    OpenPack(main, pack); // the upload screen leaves the main window at the pack list
+                    Env.Wait(() => main.resourcePanel1.resourcesP1.Items.Count == 1);
+                    main.resourcePanel1.btnAll.PerformClick();
+                }
+                for (int i = 0; i < 3; i++)
+                {
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                }
+                Form[] forms = modals.Seen.Where(f => f.GetType().Namespace == "SeldeVo").ToArray();
+                Assert.Equal(6, forms.Length); // two each of UserUpForm, DownForm and DialogForm
+                Assert.All(forms, f => Assert.True(f.IsDisposed));
             }
         }
     }

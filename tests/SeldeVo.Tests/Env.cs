@@ -191,7 +191,7 @@ namespace SeldeVo.Tests
         public Action<Form> OnForm;
         public int FolderAsked;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        readonly HashSet<Form> seen = new HashSet<Form>();
+        public readonly HashSet<Form> Seen = new HashSet<Form>();
 
         public Modals()
         {
@@ -203,7 +203,7 @@ namespace SeldeVo.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
+                if (!f.Modal || !f.Visible || !Seen.Add(f)) continue;
                 string kind = f.GetType().Name;
                 if (kind == "MessageBoxForm")
                 {

@@ -161,6 +161,7 @@ namespace SeldeVo.Controls
             DownForm form = new DownForm(currentPack, resList, isMusic);
             // Modal, so the panel waits until the download window closes.
             form.ShowDialog();
+            form.Dispose();
         }
     }
 }
