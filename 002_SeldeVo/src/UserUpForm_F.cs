@@ -28,7 +28,7 @@ namespace SeldeVo
         private bool isUpPic;
         private List<string> folders;
         private ResPack upPack = new ResPack();
-        private string musicPrePath;
+        private string musicPrePath = "";
         private Hashtable tagListHash = new Hashtable();
         private bool isUpSuccess;
 
@@ -198,7 +198,7 @@ namespace SeldeVo
                 MessageBox.Show("请选择素材分类~", "提示");
                 return;
             }
-            if (musicPrePath == "" && main.picPre.Image == null)
+            if (main.panelPre.Visible && musicPrePath == "" && main.picPre.Image == null)
             {
                 MessageBox.Show("请设置素材预览图~", "提示");
                 main.btnSelectPic.Focus();

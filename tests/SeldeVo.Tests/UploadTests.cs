@@ -129,14 +129,13 @@ namespace SeldeVo.Tests
         {
             using (var modals = new Modals())
             {
-                // No folder, no tag, no preview picture.
+                // No folder, no tag, no preview picture, on the screen as it opens.
                 using (UserUpForm form = Open(2))
                 {
                     form.btnOK.PerformClick();
                     form.txtPath.Text = Env.Dir("music");
                     form.btnOK.PerformClick();
                     form.TagList.SetItemChecked(0, true);
-                    form.btnSelectPic.PerformClick(); // the picture dialog is cancelled
                     form.btnOK.PerformClick();
                     Env.Wait(() => modals.Texts.Count == 3);
                     Assert.Equal(new[] { "请选择上传素材路径~", "请选择素材分类~", "请设置素材预览图~" }, modals.Texts);
