@@ -132,17 +132,19 @@ namespace SeldeVo.Tests
             }
         }
 
-        [Fact]
-        public void A_pack_opens_with_its_pictures_and_a_picture_opens_with_previous_and_next()
+        [Theory]
+        [InlineData(1, "背景图")]
+        [InlineData(5, "CG")]
+        public void A_pack_opens_with_its_pictures_and_a_picture_opens_with_previous_and_next(int type, string typeName)
         {
-            ResPack pack = Env.PicturePack(1, 3);
+            ResPack pack = Env.PicturePack(type, 3);
             using (Main main = Open())
             {
                 OpenPack(main, pack);
                 Assert.Equal(pack.Name, main.resourcePanel1.lblName.Text);
                 Assert.Equal("下载次数： 0", main.resourcePanel1.lblCount.Text);
                 Assert.Equal("暂无", main.resourcePanel1.lblMsg.Text);
-                Assert.Equal(new[] { "背景图", pack.Name }, Nav(main));
+                Assert.Equal(new[] { typeName, pack.Name }, Nav(main));
                 ResourcesP list = main.resourcePanel1.resourcesP1;
                 Env.Wait(() => list.Items.Count == 3);
                 Assert.Equal(new[] { pack.Name + "_1", pack.Name + "_2", pack.Name + "_3" }, Names(list));
@@ -151,12 +153,21 @@ namespace SeldeVo.Tests
                 object placeholder = Env.Private(list.function, "null_image");
                 Env.Wait(() => list.function.pre_images.Values.Cast<object>().All(i => i != placeholder));
 
+                // An item is drawn as its thumbnail, 13 px right and 2 px down of its bounds.
+                var thumb = (Bitmap)list.function.pre_images[((Resources)list.Items[0].Tag).Id];
+                using (var drawn = new Bitmap(300, 300))
+                using (Graphics g = Graphics.FromImage(drawn))
+                {
+                    Env.Call(list, "OnDrawItem", new DrawListViewItemEventArgs(g, list.Items[0], new Rectangle(Point.Empty, drawn.Size), 0, 0));
+                    Assert.Equal(thumb.GetPixel(thumb.Width / 2, thumb.Height / 2).ToArgb(), drawn.GetPixel(13 + thumb.Width / 2, 2 + thumb.Height / 2).ToArgb());
+                }
+
                 Point p = Centre(list, 1);
                 Env.Click(list, p.X, p.Y);
                 PicViewPanel view = main.picViewPanel1;
                 Assert.True(view.Visible);
                 Assert.False(main.resourcePanel1.Visible);
-                Assert.Equal(new[] { "背景图", pack.Name, pack.Name + "_2" }, Nav(main));
+                Assert.Equal(new[] { typeName, pack.Name, pack.Name + "_2" }, Nav(main));
                 Env.Wait(() => view.pictureBox1.Image != null);
                 Assert.Equal(new Size(64, 48), view.pictureBox1.Image.Size);
 
@@ -171,7 +182,7 @@ namespace SeldeVo.Tests
                 Assert.True(main.resourcePanel1.Visible);
                 Env.Call(main.panelNav.Controls.OfType<LinkLabel>().First(), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 Assert.True(main.pack1.Visible);
-                Assert.Equal(new[] { "背景图" }, Nav(main));
+                Assert.Equal(new[] { typeName }, Nav(main));
             }
         }
 

@@ -12,7 +12,7 @@ namespace SeldeVo.Controls
 {
     /// <summary>
     /// Helper behind a ResourcesP list view: it loads a pack's resource list, fetches thumbnails
-    /// for the visible range and owner-draws picture (type 1, 2) and music (type 3, 4) items.
+    /// for the visible range and owner-draws picture (type 1, 2, 5) and music (type 3, 4) items.
     /// </summary>
     public class ResourcesP_F
     {
@@ -342,7 +342,7 @@ namespace SeldeVo.Controls
             {
                 Rectangle rect = e.Bounds;
                 bool IsMoveing = moveIndex == e.ItemIndex;
-                if (main.type == 1 || main.type == 2)
+                if (main.type == 1 || main.type == 2 || main.type == 5)
                 {
                     drawPic(e.Graphics, rect, e.ItemIndex, IsMoveing);
                 }
