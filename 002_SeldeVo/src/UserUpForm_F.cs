@@ -452,6 +452,7 @@ namespace SeldeVo
             main.txtPath.Enabled = true;
             main.btnOK.Enabled = true;
             main.picPre.Image = null;
+            musicPrePath = "";
             main.chbDefault.Checked = false;
         }
 

@@ -99,6 +99,8 @@ namespace SeldeVo.Tests
             foreach (string s in songs)
                 File.WriteAllBytes(Path.Combine(dir, s), Encoding.ASCII.GetBytes("ID3").Concat(Env.RandomBytes(5000)).ToArray());
             File.WriteAllText(Path.Combine(dir, "readme.txt"), "not uploaded");
+            string second = Env.Dir("晴");
+            File.WriteAllBytes(Path.Combine(second, "晴.mp3"), Env.RandomBytes(5000));
             using (var modals = new Modals())
             using (UserUpForm form = Open(2))
             {
@@ -110,7 +112,14 @@ namespace SeldeVo.Tests
                 form.btnOK.PerformClick();
                 Env.Wait(() => modals.Texts.Count > 0);
                 Assert.Equal(new[] { Success }, modals.Texts);
+
+                // The cleared screen asks the next folder for its own preview.
+                form.txtPath.Text = second;
+                form.btnOK.PerformClick();
+                Env.Wait(() => modals.Texts.Count > 1);
+                Assert.Equal("请设置素材预览图~", modals.Texts[1]);
             }
+            Assert.Null(FindPack(3, Path.GetFileName(second)));
             Assert.True(File.Exists(Path.Combine(dir, "Default.jpg")));
             JObject pack = FindPack(3, Path.GetFileName(dir));
             Assert.Equal(Utils.MD5(Path.Combine(dir, "Default.jpg")), (string)pack["picmd5"]);
