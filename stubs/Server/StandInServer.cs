@@ -33,6 +33,7 @@ namespace SeldeVoServer
         readonly List<JObject> packs = new List<JObject>();
         readonly List<JObject> resources = new List<JObject>();
         public readonly List<string> Records = new List<string>();
+        public bool KeepAlive;   // answers keep the connection open, as a real object storage may
 
         public static void Main(string[] args)
         {
@@ -85,7 +86,7 @@ namespace SeldeVoServer
         void Handle(HttpListenerContext ctx)
         {
             HttpListenerResponse resp = ctx.Response;
-            resp.KeepAlive = false;
+            resp.KeepAlive = KeepAlive;
             try
             {
                 string path = ctx.Request.Url.AbsolutePath.TrimStart('/');

@@ -261,6 +261,22 @@ namespace SeldeVo.Tests
             Assert.Equal(100, gi.FileSize);
             Assert.Equal(data.Skip(100).Take(100), got);
 
+            // A server that keeps the connection open: the body ends at its Content-Length.
+            Env.Server.KeepAlive = true;
+            try
+            {
+                got.Clear();
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                gi = MiniOSS.get_object("seldevo", md5.Substring(0, 2) + "/" + md5, "", null, (i, cur, max, buf) => got.AddRange(buf));
+                Assert.True(sw.ElapsedMilliseconds < 3000, sw.ElapsedMilliseconds + " ms");
+                Assert.Equal(data, got);
+                Assert.Equal(md5, gi.MD5);
+            }
+            finally
+            {
+                Env.Server.KeepAlive = false;
+            }
+
             string file = Path.Combine(Env.Dir("oss"), "f.bin");
             File.WriteAllBytes(file, Env.RandomBytes(17000));
             string fmd5 = Utils.MD5(file);

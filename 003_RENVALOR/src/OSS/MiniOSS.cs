@@ -165,11 +165,12 @@ namespace RENVALOR.OSS
 
                 // The lookup uses the header name exactly as the server sent it. The value keeps
                 // the space after the colon, which Convert.ToInt32 accepts.
-                long fileSize = Convert.ToInt32(resp.header["Content-Length"]);
+                long fileSize = Convert.ToInt64(resp.header["Content-Length"]);
                 long recv = 0;
                 int iBlockIndex = 0;
-                // A block is whatever one Receive returned, up to 8192 bytes. The loop ends only
-                // when Receive returns 0, when the peer closes the connection.
+                // A block is whatever one Receive returned, up to 8192 bytes. The loop ends once
+                // Content-Length bytes are in, so a connection kept alive is not waited on, or
+                // when the peer closes the connection.
                 foreach (byte[] bytes in w.recv_resp_body())
                 {
                     if (check != null && check())
@@ -181,6 +182,8 @@ namespace RENVALOR.OSS
                     if (callback != null)
                         callback(iBlockIndex, recv, fileSize, bytes);
                     ++iBlockIndex;
+                    if (fileSize > 0 && recv >= fileSize)
+                        break;
                 }
 
                 // Quotes and spaces are stripped from the ETag, so "\"AB12\"" becomes AB12.
@@ -625,7 +628,7 @@ namespace RENVALOR.OSS
                     if (resp_line.Length <= 0 || !Regex.IsMatch(resp_line, @"[\S\s]+:[\S\s]+"))
                         break;
 
-                    string t = Regex.Replace(resp_line, @"(?<1>([\S\s]+)):(?<2>([\S\s]+))", "${1}|${2}");
+                    string t = Regex.Replace(resp_line, @"(?<1>([\S\s]+?)):(?<2>([\S\s]+))", "${1}|${2}");
                     string[] tt = t.Split('|');
                     // A repeated header name keeps only its last value.
                     resp_hash[tt[0]] = tt[1];
