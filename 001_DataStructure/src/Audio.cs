@@ -39,10 +39,7 @@ namespace DataStructure
 
 
             // 播放
-		    BGM_Play(getSavePath()+md5_key, v);
-
-			// Always returns false, whatever the inner play call returned.
-			return false;
+		    return BGM_Play(getSavePath()+md5_key, v);
 		}
 
         public static bool BGM_Play(string path, int v = 80)
@@ -212,19 +209,24 @@ namespace DataStructure
 
         private static bool ByteToFile(string file, byte[] bytes)
         {
+            FileStream Open_Stream = null;
             try
             {
                 // 打开文件
-                FileStream Open_Stream = new FileStream(file, FileMode.OpenOrCreate,
+                Open_Stream = new FileStream(file, FileMode.OpenOrCreate,
                     FileAccess.ReadWrite,
                     FileShare.Read);
                 Open_Stream.Write(bytes, 0, bytes.Length);
-                Open_Stream.Close();
                 return true;
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (Open_Stream != null)
+                    Open_Stream.Close();
             }
         }
 

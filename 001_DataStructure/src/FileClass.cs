@@ -69,10 +69,11 @@ namespace DataStructure
 		// 读取文件为byte[]
         public static byte[] FileToByte(string file)
         {
+            FileStream Open_Stream = null;
             try
             {
                 // 打开文件
-                FileStream Open_Stream = new FileStream(file, FileMode.Open,
+                Open_Stream = new FileStream(file, FileMode.Open,
                     FileAccess.Read,
                     FileShare.Read);
 
@@ -84,32 +85,41 @@ namespace DataStructure
                 // A single Read is trusted to fill the whole buffer; the count it returns is not
                 // checked.
                 Open_Stream.Read(bytes, 0, int.Parse(Open_Stream.Length.ToString()));
-                Open_Stream.Close();
                 return bytes;
             }
             catch
             {
                 return null;
             }
+            finally
+            {
+                if (Open_Stream != null)
+                    Open_Stream.Close();
+            }
         }
 
         public static bool ByteToFile(string file, byte[] bytes)
         {
+            FileStream Open_Stream = null;
             try
             {
                 // 打开文件
-                FileStream Open_Stream = new FileStream(file, FileMode.Create,
+                Open_Stream = new FileStream(file, FileMode.Create,
                     FileAccess.ReadWrite,
                     FileShare.Read);
                 // FileMode.Create truncates an existing file, so the result holds only these
                 // bytes.
                 Open_Stream.Write(bytes, 0, bytes.Length);
-                Open_Stream.Close();
                 return true;
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (Open_Stream != null)
+                    Open_Stream.Close();
             }
         }
 
@@ -158,7 +168,11 @@ namespace DataStructure
                 // The six header bytes were consumed, so the stream is rewound before decoding.
                 stream.Seek(0, SeekOrigin.Begin); 
 
-                Image image = Image.FromStream(stream);
+                // The image reads its stream for as long as it lives, so it gets a copy in memory
+                // and the file is closed below.
+                MemoryStream memory = new MemoryStream();
+                stream.CopyTo(memory);
+                Image image = Image.FromStream(memory);
 
 				return image;
 
@@ -179,8 +193,8 @@ namespace DataStructure
         {
             if (filename == null) return "";
 
-			// filename.jpg 是可以直接加载的
-            if (filename.LastIndexOf(".") == 3)
+			// filename.jpg 是可以直接加载的（已带三个字母的后缀）
+            if (filename.LastIndexOf(".") == filename.Length - 4)
             {
                 return filename;
             }
@@ -237,12 +251,12 @@ namespace DataStructure
         public static string GetMD5HashFromFile(string fileName)
         {
             // Yields 32 lowercase hex characters; any failure yields "" instead of throwing.
+            FileStream file = null;
             try
             {
-                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
-                file.Close();
 
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < retVal.Length; i++)
@@ -255,6 +269,11 @@ namespace DataStructure
             {
                 
                 return "";
+            }
+            finally
+            {
+                if (file != null)
+                    file.Close();
             }
         }
 

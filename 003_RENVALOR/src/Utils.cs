@@ -93,6 +93,12 @@ namespace RENVALOR
                 sr = new StreamReader(resp.GetResponseStream());
                 return Encoding.UTF8.GetBytes(sr.ReadToEnd());
             }
+            catch (WebException e)
+            {
+                // An error status comes with its response, which holds the connection until closed.
+                if (e.Response != null) e.Response.Close();
+                return null;
+            }
             catch
             {
                 return null;
@@ -152,12 +158,12 @@ namespace RENVALOR
         {
             // 32 lowercase hex characters, two per hash byte (0x0A becomes "0a"). Null if the file
             // cannot be read.
+            FileStream filestream = null;
             try
             {
-                FileStream filestream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                filestream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(filestream);
-                filestream.Close();
 
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < retVal.Length; i++)
@@ -168,6 +174,11 @@ namespace RENVALOR
             catch (Exception e)
             {
                 return null;
+            }
+            finally
+            {
+                if (filestream != null)
+                    filestream.Close();
             }
         }
 

@@ -99,9 +99,8 @@ namespace RENVALOR.AsyncTask
                 Thread.Sleep(10);
                 if (_stop) break;
                 DateTime newtm = DateTime.Now;
-                // TimeSpan.Milliseconds is only the millisecond component (0 to 999), so any gap
-                // of a second or more loses its whole seconds; 1.2 s reports as 200.
-                AsyncTaskManager.Instance().Notify(eventElapse, new TaskEventTimerElapse(this, (newtm - prev).Milliseconds));
+                // The whole gap in milliseconds, seconds included: 1.2 s reports as 1200.
+                AsyncTaskManager.Instance().Notify(eventElapse, new TaskEventTimerElapse(this, (int)(newtm - prev).TotalMilliseconds));
                 prev = newtm;
             }
         }

@@ -53,36 +53,44 @@ namespace ThreadMode
 
         static public bool ByteToFile(string file, byte[] bytes)
         {
+            FileStream fs = null;
             try
             {
                 // FileMode.Create replaces an existing file, so adding a key again overwrites it.
-                var fs = new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
+                fs = new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
                 fs.Write(bytes, 0, bytes.Length);
-                fs.Close();
                 return true;
             }
             catch
             {
                 return false;
             }
+            finally
+            {
+                if (fs != null) fs.Close();
+            }
 
         }
 
         static public byte[] FileToByte(string file)
         {
+            FileStream filestream = null;
             try
             {
-                var filestream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                filestream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
                 long fsLength = filestream.Length;
                 // The length is parsed as an int, so a file of 2 GB or more throws and gives null.
                 byte[] bytes = new byte[Int32.Parse(fsLength.ToString())];
                 filestream.Read(bytes, 0, int.Parse(filestream.Length.ToString()));
-                filestream.Close();
                 return bytes;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                if (filestream != null) filestream.Close();
             }
         }
 
@@ -92,7 +100,11 @@ namespace ThreadMode
             try
             {
                 stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-                Image img = Image.FromStream(stream);
+                // The image reads its stream for as long as it lives, so it gets a copy in memory
+                // and the file is closed below.
+                MemoryStream memory = new MemoryStream();
+                stream.CopyTo(memory);
+                Image img = Image.FromStream(memory);
                 return img;
             }
             catch
@@ -128,11 +140,10 @@ namespace ThreadMode
         {
             try
             {
-                using (MemoryStream ms = new MemoryStream(bytes))
-                {
-                    Bitmap bit = (Bitmap)Image.FromStream(ms);
-                    return bit;
-                }
+                // The stream stays open: the bitmap reads it for as long as it lives.
+                MemoryStream ms = new MemoryStream(bytes);
+                Bitmap bit = (Bitmap)Image.FromStream(ms);
+                return bit;
             }
             catch
             {
