@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AxWMPLib;
 using DataStructure;
+using RENVALOR.OSS;
 using SeldeVo.Controls;
 using SeldeVo.Root;
 using WMPLib;
@@ -129,6 +130,37 @@ namespace SeldeVo.Tests
                 main.pack1.Items[19].EnsureVisible();
                 Env.Wait(() => main.pack1.Items.Count == 21);
                 Assert.Equal(packs[0].Name, main.pack1.Items[20].Text);
+            }
+
+            // A list made as a designer makes it, with no container, binds the same way.
+            using (var list = new Pack())
+            {
+                list.init(packs.Take(2).ToList(), 6);
+                Assert.Equal(packs.Take(2).Select(x => x.Name), Names(list));
+            }
+        }
+
+        [Fact]
+        public void A_resource_list_that_cant_be_fetched_is_asked_for_a_few_times_only()
+        {
+            ResPack pack = Env.PicturePack(1, 1);
+            using (Main main = Open())
+            {
+                main.function.selectType(1);
+                Env.Wait(() => Names(main.pack1).Contains(pack.Name));
+                MiniOSS.API_BASE_URL = "http://127.0.0.1:1/";
+                try
+                {
+                    main.function.openPack(pack, null);
+                    Env.Pump(1000);
+                }
+                finally
+                {
+                    MiniOSS.API_BASE_URL = Env.Api;
+                }
+                // Given up by now: the service being back brings no list.
+                Env.Pump(1000);
+                Assert.Empty(main.resourcePanel1.resourcesP1.Items);
             }
         }
 

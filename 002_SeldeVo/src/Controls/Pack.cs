@@ -46,12 +46,12 @@ namespace SeldeVo.Controls
             this.InitializeComponent();
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.EnableNotifyMessage, true);
-           
+            function = new Pack_F(this);
         }
 
         /// <summary>
-        /// Only this constructor creates the Pack_F helper that init, addPack and the mouse
-        /// handlers forward to.
+        /// Both constructors create the Pack_F helper that init, addPack and the mouse handlers
+        /// forward to.
         /// </summary>
         public Pack(IContainer container)
         {

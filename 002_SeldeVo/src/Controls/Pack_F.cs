@@ -132,13 +132,17 @@ namespace SeldeVo.Controls
             }
             if (moveIndex == e.ItemIndex)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(70, Color.White)), rt);
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, Color.White)))
+                    g.FillRectangle(brush, rt);
             }
-            Font font = new Font("微软雅黑", 9f);
-            string name = RootClass.getStringByLength(pack.Name, main.PWidth / 8);
-            Size size = TextRenderer.MeasureText(g, name, font, new Size(0, 0), TextFormatFlags.NoPadding);
-            g.FillRectangle(new SolidBrush(Color.FromArgb(230, 230, 230)), new Rectangle(rt.X, rt.Bottom - 20, rt.Width, 20));
-            g.DrawString(name, font, Brushes.Black, rt.X + (rt.Width - size.Width) / 2, rt.Bottom - 18);
+            using (Font font = new Font("微软雅黑", 9f))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(230, 230, 230)))
+            {
+                string name = RootClass.getStringByLength(pack.Name, main.PWidth / 8);
+                Size size = TextRenderer.MeasureText(g, name, font, new Size(0, 0), TextFormatFlags.NoPadding);
+                g.FillRectangle(brush, new Rectangle(rt.X, rt.Bottom - 20, rt.Width, 20));
+                g.DrawString(name, font, Brushes.Black, rt.X + (rt.Width - size.Width) / 2, rt.Bottom - 18);
+            }
         }
 
         #endregion

@@ -102,6 +102,8 @@ namespace SeldeVo.Controls
             // Type 4 plays once. Every other type repeats up to 65535 times, so playback only ends
             // through PlayStop.
             axWindowsMediaPlayer1.settings.playCount = (resourcesM1.type == 4 ? 1 : 65535);
+            // Taken off first, so the handler is on once however many sounds are previewed.
+            axWindowsMediaPlayer1.PlayStateChange -= new _WMPOCXEvents_PlayStateChangeEventHandler(axWindowsMediaPlayer1_PlayStateChange);
             axWindowsMediaPlayer1.PlayStateChange += new _WMPOCXEvents_PlayStateChangeEventHandler(axWindowsMediaPlayer1_PlayStateChange);
         }
 

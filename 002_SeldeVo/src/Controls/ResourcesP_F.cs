@@ -31,12 +31,14 @@ namespace SeldeVo.Controls
         Image null_image = null;
         public Resources TempR = null;
         public bool isInit = false;        
+        int errorCount = 0;
         public Hashtable pre_images = new Hashtable();
         public Hashtable pre_hash = new Hashtable();
 
         public void init(ResPack pack)
         {
             isInit = true;
+            errorCount = 0;
             main.topIndex = -1;
             currentPack = pack;
             if (currentPack.Type == 2)
@@ -76,7 +78,7 @@ namespace SeldeVo.Controls
             RENVALOR.AsyncTaskEvent.TaskEventFetchurl aft = (RENVALOR.AsyncTaskEvent.TaskEventFetchurl)t;
             String Strsource = aft.content;
             // With null content mainList keeps its previous value. With an empty array nothing is
-            // rebound and the old items stay.
+            // rebound; ResourcesP.init has already cleared the old items.
             if (Strsource != null)
             {
                 mainList = new List<Resources>();
@@ -108,7 +110,8 @@ namespace SeldeVo.Controls
         void aft_getResList_eventError(RENVALOR.AsyncTaskEvent.TaskEvent t)
         {
             RENVALOR.AsyncTaskEvent.TaskEventFetchurl aft = (RENVALOR.AsyncTaskEvent.TaskEventFetchurl)t;
-            // Every failure issues the same request again with the same pack id.
+            // A failure issues the same request again with the same pack id, three times at most.
+            if (++errorCount > 3) return;
             int Tag = Convert.ToInt32(t.Task.Tag.ToString());
             RENVALOR.AsyncTask.AsyncFetchurlTask aft1 = new RENVALOR.AsyncTask.AsyncFetchurlTask();
             aft1.eventSuccess += new RENVALOR.AsyncTaskEvent.TaskEventHandler(aft_getResList_eventSuccess);
@@ -370,7 +373,7 @@ namespace SeldeVo.Controls
                 if (main.type == 1)
                 {
                     //绘画整图
-                    g.Clip = new Region(new Rectangle(rt.X,rt.Y, iw,ih + 17));
+                    g.SetClip(new Rectangle(rt.X,rt.Y, iw,ih + 17));
                 }
                 //绘画图片
                 g.DrawImage(bmp, rt.X, rt.Y, bmp.Width, bmp.Height);
@@ -381,14 +384,15 @@ namespace SeldeVo.Controls
             Size size = TextRenderer.MeasureText(g, name, font, new Size(0, 0), TextFormatFlags.NoPadding);
             if (IsMoveing)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)),
-                new Rectangle(rt.X, rt.Y, iw, ih));
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)))
+                    g.FillRectangle(brush, new Rectangle(rt.X, rt.Y, iw, ih));
             }
-            g.FillRectangle(new SolidBrush(Color.FromArgb(230, 230, 230)),
-            new Rectangle(rt.X, rt.Y + ih - 15, iw, 30));
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(230, 230, 230)))
+                g.FillRectangle(brush, new Rectangle(rt.X, rt.Y + ih - 15, iw, 30));
             g.DrawString(name,
-                font, new SolidBrush(Color.Black),
+                font, Brushes.Black,
                 rt.X + (iw - size.Width) / 2, rt.Y + ih - 10);
+            font.Dispose();
         }
 
         //绘画音乐
@@ -406,15 +410,16 @@ namespace SeldeVo.Controls
                 TextFormatFlags.NoPadding);
             if (IsMoveing)
             {
-                g.FillRectangle(new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)),
-                new Rectangle(rt.X, rt.Y, iw, ih));
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)))
+                    g.FillRectangle(brush, new Rectangle(rt.X, rt.Y, iw, ih));
             }
-            g.FillRectangle(new SolidBrush(System.Drawing.Color.White),
+            g.FillRectangle(Brushes.White,
             new Rectangle(rt.X, rt.Y, iw - 10, 30));
             g.DrawString(name, font,
-                new SolidBrush(Color.Black),
+                Brushes.Black,
                 rt.X + 5,
                 rt.Y + 10);
+            font.Dispose();
         }
         #endregion
         public int GetViewRect()

@@ -72,12 +72,16 @@ namespace SeldeVo.Controls
         private void l_MouseMove(object sender, MouseEventArgs e)
         {
             Label lbl = (Label)sender;
+            Font old = lbl.Font;
             lbl.Font = new Font("微软雅黑", (float)10, FontStyle.Underline);
+            old.Dispose();
         }
         private void l_MouseLeave(object sender, EventArgs e)
         {
             Label lbl = (Label)sender;
+            Font old = lbl.Font;
             lbl.Font = new Font("微软雅黑", (float)10);
+            old.Dispose();
         }
         private void tag_Click(object sender, EventArgs e)
         {
@@ -90,7 +94,8 @@ namespace SeldeVo.Controls
         /// </summary>
         public void clear()
         {
-            foreach(Control c in main.panelTagList.Controls)
+            // A copy is walked: each Dispose takes its label out of the panel's own list.
+            foreach(Control c in main.panelTagList.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }
