@@ -20,6 +20,7 @@ namespace SeldeVo
         private bool isMusic;
         private int totalCount;
         private int successCount;
+        private int errorCount;
         private byte[] bytes;
         private string savePath = "";
 
@@ -83,6 +84,7 @@ namespace SeldeVo
             // Count before any save, because a cache hit calls showProResult at once and divides
             // by totalCount.
             getTotal();
+            errorCount = 0;
             conisEnable(false);
             if (isMusic)
             {
@@ -101,7 +103,7 @@ namespace SeldeVo
                         // assigns bytes just before calling it.
                         saveMusic(res.RName);
                         successCount++;
-                        showProResult();
+                        showProResult(res.RName);
                     }
                     else
                     {
@@ -171,17 +173,18 @@ namespace SeldeVo
             object[] tag = (object[])te.Task.Tag;
             saveMusic(((Resources)tag[0]).RName);
             successCount++;
-            showProResult();
+            showProResult(((Resources)tag[0]).RName);
         }
 
         /// <summary>
-        /// Retry the same item with the same tag and handlers. There is no retry limit, and only a
+        /// Retry the same item with the same tag and handlers, until downFailed gives up. Only a
         /// success handler counts an item.
         /// </summary>
         private void acMusic_eventError(TaskEvent t)
         {
             TaskEventFetchurlRaw te = (TaskEventFetchurlRaw)t;
             object[] tag = (object[])te.Task.Tag;
+            if (downFailed()) return;
             AsyncCacheTaskF a12 = new AsyncCacheTaskF
             {
                 Tag = tag
@@ -216,6 +219,7 @@ namespace SeldeVo
         {
             TaskEventError te = (TaskEventError)t;
             object[] tag = (object[])te.Task.Tag;
+            if (downFailed()) return;
             AsyncCacheTaskF a12 = new AsyncCacheTaskF
             {
                 Tag = tag
@@ -223,6 +227,20 @@ namespace SeldeVo
             a12.eventSuccess += ac_eventSuccess;
             a12.eventError += ac_eventError;
             a12.load(WebClass.StrToHex(tag[1].ToString()), false, false);
+        }
+
+        /// <summary>
+        /// 本次下载失败超过3次后不再重试：提示一次下载失败，按钮恢复。
+        /// </summary>
+        private bool downFailed()
+        {
+            if (++errorCount <= 3) return false;
+            if (errorCount == 4)
+            {
+                MessageBox.Show("下载失败。", "提示");
+                conisEnable(true);
+            }
+            return true;
         }
 
         #endregion

@@ -42,27 +42,50 @@ namespace SeldeVo.Tests
             return (int)JArray.Parse(Utils.FetchUrl(WebClass.getPackListStr(pack.Type, "全部", 1))).First(p => (int)p["id"] == pack.Id)["downcount"];
         }
 
+        /// <summary>
+        /// A music pack whose file named missing is not in the object storage.
+        /// </summary>
+        static ResPack MusicPackMissing(int type, string missing, params string[] names)
+        {
+            ResPack pack = Env.MusicPack(type, names.Concat(new[] { missing }).ToArray());
+            string md5 = (string)pack.ResList[missing];
+            File.Delete(Env.Server.ObjectPath(md5.Substring(0, 2) + "/" + md5));
+            return pack;
+        }
+
+        static void ClickCell(ResourcesM grid, string column, int row)
+        {
+            Env.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+        }
+
         [Fact]
         public void Download_of_one_music_file_asks_for_the_folder_once_logs_and_saves_it()
         {
-            ResPack pack = Env.MusicPack(3, "晨.mp3", "暮.mp3");
+            ResPack pack = MusicPackMissing(3, "缺.mp3", "晨.mp3", "暮.mp3");
             TempVar.SavePath.Remove(3);
             string folder = Env.Dir("music-save");
             using (var modals = new Modals { Folder = folder })
             using (Main main = OpenPack(pack))
             {
                 ResourcesM grid = main.resourcePanel1.resourcesM1;
-                Env.Wait(() => grid.Rows.Count == 2);
+                Env.Wait(() => grid.Rows.Count == 3);
                 foreach (int row in new[] { 0, 1 })
                 {
-                    Env.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["colDown"].Index, row));
+                    ClickCell(grid, "colDown", row);
+                    ClickCell(grid, "colName", 1 - row); // another row, before the file comes
                     Env.Wait(() => modals.Texts.Count == row + 1);
                 }
                 Assert.Equal(new[] { "下载成功。", "下载成功。" }, modals.Texts);
                 Assert.Equal(1, modals.FolderAsked);
-                foreach (var res in grid.function.mainList)
+                foreach (var res in grid.function.mainList.Take(2))
                     Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, res.RName)));
                 Env.Wait(() => DownCount(pack) == 2);
+
+                // A file that can't be had is tried a few times, then reported.
+                ClickCell(grid, "colDown", 2);
+                Env.Wait(() => modals.Texts.Count == 3);
+                Assert.Equal("下载失败。", modals.Texts[2]);
+                Assert.False(File.Exists(Path.Combine(folder, "缺.mp3")));
             }
         }
 
@@ -96,7 +119,7 @@ namespace SeldeVo.Tests
         }
 
         [Fact]
-        public void Whole_music_pack_saves_every_file()
+        public void Whole_music_pack_saves_every_file_and_stops_at_one_that_cant_be_had()
         {
             ResPack pack = Env.MusicPack(4, "一.mp3", "二.mp3", "三.mp3");
             string folder = Env.Dir("se-save");
@@ -110,6 +133,29 @@ namespace SeldeVo.Tests
                 foreach (var res in grid.function.mainList)
                     Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, pack.Name, res.RName)));
             }
+
+            ResPack broken = MusicPackMissing(4, "无.mp3", "有.mp3");
+            using (var modals = new Modals { Folder = folder })
+            using (var closer = new Timer { Interval = 50 })
+            using (Main main = OpenPack(broken))
+            {
+                Env.Wait(() => main.resourcePanel1.resourcesM1.Rows.Count == 2);
+                // Closed by the user once it has said so and its buttons are back.
+                DownForm down = null;
+                modals.OnForm = f => down = (DownForm)f;
+                var waited = System.Diagnostics.Stopwatch.StartNew();
+                closer.Tick += (s, e) =>
+                {
+                    if (down != null && modals.Texts.Count > 0 && down.btnClose.Enabled)
+                        down.btnClose.PerformClick();
+                    else if (down != null && waited.ElapsedMilliseconds > 20000)
+                        down.Close(); // it never said so: the checks below fail
+                };
+                closer.Start();
+                main.resourcePanel1.btnAll.PerformClick();
+                Assert.Equal(new[] { "下载失败。" }, modals.Texts);
+            }
+            Assert.Equal(new[] { "有.mp3" }, Directory.GetFiles(Path.Combine(folder, broken.Name)).Select(Path.GetFileName));
         }
 
         [Fact]

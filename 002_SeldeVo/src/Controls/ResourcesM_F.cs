@@ -240,6 +240,7 @@ namespace SeldeVo.Controls
             if (Root.TempVar.SavePath[currentPack.Type] != null && Directory.Exists(Root.TempVar.SavePath[currentPack.Type].ToString()))
             {
                 String md = currentRes.Md5s["md51"].ToString();
+                errorCount = 0;
 
                 #region 上传记录
                 AsyncFetchurlTask aft = new AsyncFetchurlTask();
@@ -264,7 +265,7 @@ namespace SeldeVo.Controls
                 }
                 else
                 {
-                    AsyncCacheTaskF ac = new AsyncCacheTaskF() { Tag = new object[] { currentRes.Id, md } };
+                    AsyncCacheTaskF ac = new AsyncCacheTaskF() { Tag = new object[] { currentRes, md } };
 
                     ac.eventSuccess += new TaskEventHandler(ac_eventSuccess);
                     ac.eventError += new TaskEventHandler(ac_eventError);
@@ -301,6 +302,7 @@ namespace SeldeVo.Controls
             }
         }
         private byte[] bytes;
+        private int errorCount;///<本次下载失败的次数
         private void aft_upLog_eventError(TaskEvent t)
         {
 
@@ -318,6 +320,8 @@ namespace SeldeVo.Controls
             bytes = ote.content;
 
             object[] obj = (object[])ote.Task.Tag;
+            //按下载的资源保存，而不是此时选中的行
+            currentRes = (DataStructure.Resources)obj[0];
 
             saveMusic();
         }
@@ -348,6 +352,12 @@ namespace SeldeVo.Controls
         {
             TaskEventFetchurlRaw ote = (TaskEventFetchurlRaw)t;
             object[] obj = (object[])ote.Task.Tag;
+            //重试3次仍失败就不再下载
+            if (++errorCount > 3)
+            {
+                MessageBox.Show("下载失败。", "提示");
+                return;
+            }
             AsyncCacheTaskF ac = new AsyncCacheTaskF() { Tag = obj };
 
             ac.eventSuccess += new TaskEventHandler(ac_eventSuccess);
