@@ -24,6 +24,7 @@ namespace SeldeVo
         private List<string> upAllFile = new List<string>();
         private int Total;
         private int successCount;
+        private int errorCount;
         private string UpPath;
         private bool isUpPic;
         private List<string> folders;
@@ -151,9 +152,10 @@ namespace SeldeVo
 
             foreach (var item in list)
             {
-                // "全部" is skipped, so it never appears in the tag list.
+                // "全部" is skipped, so it never appears in the tag list. A tag's id is its place in
+                // the type's list, so "全部" is 0 and the first shown tag is 1.
                 if (item == "全部") continue;
-                main.TagList.Items.Add(item, false);
+                main.TagList.Items.Add(new Controls.ItemEx(item, new PackTag { Id = list.IndexOf(item) }), false);
             }
         }
 
@@ -207,11 +209,12 @@ namespace SeldeVo
 
             main.btnOK.Enabled = false;
             main.txtPath.Enabled = false;
-            Total = successCount = 0;
+            Total = successCount = errorCount = 0;
             upAllFile = new List<string>();
 
             upPack.Name = main.txtPackName.Text.Trim();
             upPack.Type = main.cboCate.SelectedIndex + 1;
+            upPack.TidList = getTidList(main.TagList);
             upPack.ResList = new Hashtable();
             // Types 3 and 4 upload the root files as they are. Every other type first gets size
             // folders built by createFolder.
@@ -219,7 +222,10 @@ namespace SeldeVo
             if (isUpPic)
             {
                 if (!createFolder(UpPath))
-                { return; }
+                {
+                    main.btnOK.Enabled = main.txtPath.Enabled = true;
+                    return;
+                }
             }
             else
             {
@@ -227,6 +233,7 @@ namespace SeldeVo
                 if (files.Length > 20)
                 {
                     MessageBox.Show("上传文件数大于20，请修改后重新上传。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    main.btnOK.Enabled = main.txtPath.Enabled = true;
                     return;
                 }
                 if (main.chbDefault.Checked)
@@ -234,7 +241,7 @@ namespace SeldeVo
                     // SaveImageJpg is given the name without an extension; the next line assumes
                     // the file lands at Default.jpg.
                     ImageClass.SaveImageJpg(main.picPre.Image, UpPath + "\\Default");//默认图片
-                    musicPrePath = UpPath + "\\Default.jpg";
+                    musicPrePath = Path.Combine(UpPath, "Default.jpg");
                 }
             }
             //out solid base directory
@@ -253,11 +260,12 @@ namespace SeldeVo
                 else
                 {
                     // Only mp3 and jpg files are uploaded. Only mp3s are added to ResList, keyed
-                    // by cleaned name with their MD5.
+                    // by cleaned name with their MD5. The preview is left for the end, even when it
+                    // lies in this folder.
                     foreach (string item in f)
                     {
                         //文件是mp3或者jpg的 就把名字加入hashtable
-                        if (FileClass.getEndFile(item) == "mp3" || FileClass.getEndFile(item) == "jpg")
+                        if ((FileClass.getEndFile(item) == "mp3" || FileClass.getEndFile(item) == "jpg") && item != musicPrePath)
                         {
                             upAllFile.Add(item);
                             if (FileClass.getEndFile(item) == "mp3")
@@ -272,6 +280,7 @@ namespace SeldeVo
             else
             {
                 MessageBox.Show("没找到预览图。", "提示");
+                main.btnOK.Enabled = main.txtPath.Enabled = true;
                 return;
             }
             if (isUpPic)
@@ -344,7 +353,16 @@ namespace SeldeVo
 
         void autF_eventError(AsyncTaskEvent.TaskEvent t)
         {
-            //上传出问题会重新上传
+            //上传出问题会重新上传，共失败3次以上就不再上传，提示一次
+            if (++errorCount > 3)
+            {
+                if (errorCount == 4)
+                {
+                    MessageBox.Show("上传失败！请重试。", "提示");
+                    main.txtPath.Enabled = main.btnOK.Enabled = true;
+                }
+                return;
+            }
             AsyncUploadTaskF aut = new AsyncUploadTaskF(); ;
             aut.eventError += autF_eventError;
             aut.eventSuccess += autF_eventSuccess;
@@ -379,9 +397,7 @@ namespace SeldeVo
 
         public void upRes()
         {
-            upPack.TidList = new List<int> { 0 };
-            // Type is read again from the combo box at submit time.
-            upPack.Type = main.cboCate.SelectedIndex + 1;
+            // Type and tags were read when the upload started, as the files were.
             upPack.Msg = "";
 
             AsyncPuturlTaskF apt = new AsyncPuturlTaskF();
@@ -438,7 +454,7 @@ namespace SeldeVo
         void apt_New_eventError(AsyncTaskEvent.TaskEvent t)
         {
             MessageBox.Show("发布失败！请重试。", "提示");
-            main.btnOK.Enabled = true;
+            main.txtPath.Enabled = main.btnOK.Enabled = true;
         }
 
         //发布成功 主界面显示
@@ -541,6 +557,7 @@ namespace SeldeVo
                 gh.Clear(Color.White);//subsitute Transparents with White
                 gh.DrawImage(oimg, 0, 0);
                 ImageClass.SaveImageJpg(bit, files[0].Replace("." + FileClass.getEndFile(files[0]), ""));
+                gh.Dispose();
                 bit.Dispose();
                 oimg.Dispose();
                 File.Delete(files[0]);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DataStructure;
 using Newtonsoft.Json.Linq;
 using RENVALOR;
+using RENVALOR.OSS;
 using Xunit;
 
 namespace SeldeVo.Tests
@@ -37,9 +38,9 @@ namespace SeldeVo.Tests
             return JArray.Parse(Utils.FetchUrl(WebClass.getResListByPidStr(packId)));
         }
 
-        static JObject FindPack(int type, string name)
+        static JObject FindPack(int type, string name, string tag = "全部")
         {
-            return JArray.Parse(Utils.FetchUrl(WebClass.getPackListStr(type, "全部", 1))).Cast<JObject>().FirstOrDefault(p => (string)p["name"] == name);
+            return JArray.Parse(Utils.FetchUrl(WebClass.getPackListStr(type, tag, 1))).Cast<JObject>().FirstOrDefault(p => (string)p["name"] == name);
         }
 
         [Fact]
@@ -58,7 +59,7 @@ namespace SeldeVo.Tests
             {
                 form.txtPath.Text = dir;
                 Assert.Equal(name, form.txtPackName.Text);
-                Assert.Equal("风景", form.TagList.Items[0]);
+                Assert.Equal("风景", form.TagList.Items[0].ToString());
                 form.TagList.SetItemChecked(0, true);
                 form.btnOK.PerformClick();
                 Env.Wait(() => modals.Texts.Count > 0);
@@ -68,6 +69,8 @@ namespace SeldeVo.Tests
 
             JObject pack = FindPack(1, name);
             Assert.NotNull(pack);
+            Assert.NotNull(FindPack(1, name, "风景")); // the ticked tag goes up with the pack
+            Assert.Null(FindPack(1, name, "室内"));
             Assert.Equal(3, (int)pack["rescount"]);
             JArray res = Resources((int)pack["id"]);
             Assert.Equal(new[] { "p1.png", "p2.png", "p3.png" }, res.Select(r => (string)r["rname"]));
@@ -109,6 +112,24 @@ namespace SeldeVo.Tests
                 form.chbDefault.Checked = true;
                 Assert.NotNull(form.picPre.Image);
                 form.TagList.SetItemChecked(1, true);
+
+                // With the sign service out of reach the files are tried a few times, then the
+                // screen says so and may be used again.
+                MiniOSS.API_BASE_URL = "http://127.0.0.1:1/";
+                try
+                {
+                    form.btnOK.PerformClick();
+                    Env.Wait(() => modals.Texts.Count > 0);
+                }
+                finally
+                {
+                    MiniOSS.API_BASE_URL = Env.Api;
+                }
+                Assert.Equal("上传失败！请重试。", modals.Texts[0]);
+                Assert.True(form.btnOK.Enabled && form.txtPath.Enabled);
+                modals.Texts.Clear();
+                Env.Pump(500); // the last tries come back
+
                 form.btnOK.PerformClick();
                 Env.Wait(() => modals.Texts.Count > 0);
                 Assert.Equal(new[] { Success }, modals.Texts);
@@ -160,6 +181,7 @@ namespace SeldeVo.Tests
                     form.TagList.SetItemChecked(0, true);
                     form.btnOK.PerformClick();
                     Env.Wait(() => modals.Texts.Count == 4);
+                    Assert.True(form.btnOK.Enabled && form.txtPath.Enabled);
                 }
                 Assert.Equal("上传文件数大于20，请修改后重新上传。", modals.Texts[3]);
                 Assert.Empty(Directory.GetDirectories(many));
@@ -174,6 +196,7 @@ namespace SeldeVo.Tests
                     form.TagList.SetItemChecked(0, true);
                     form.btnOK.PerformClick();
                     Env.Wait(() => modals.Texts.Count == 5);
+                    Assert.True(form.btnOK.Enabled && form.txtPath.Enabled);
                 }
                 Assert.StartsWith("您提供的立绘素材不是png格式", modals.Texts[4]);
                 Assert.Empty(Directory.GetDirectories(jpg));

@@ -389,5 +389,13 @@ namespace SeldeVo.Controls
             this.tag = o;
 
         }
+
+        /// <summary>
+        /// 选择框里显示的文字
+        /// </summary>
+        public override string ToString()
+        {
+            return name;
+        }
     }
 }
