@@ -218,7 +218,7 @@ namespace SeldeVo.Tests
             }
         }
 
-        static void ClickCell(ResourcesM grid, string column, int row)
+        internal static void ClickCell(ResourcesM grid, string column, int row)
         {
             Env.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
         }

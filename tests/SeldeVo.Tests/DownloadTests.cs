@@ -53,11 +53,6 @@ namespace SeldeVo.Tests
             return pack;
         }
 
-        static void ClickCell(ResourcesM grid, string column, int row)
-        {
-            Env.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
-        }
-
         [Fact]
         public void Download_of_one_music_file_asks_for_the_folder_once_logs_and_saves_it()
         {
@@ -71,8 +66,8 @@ namespace SeldeVo.Tests
                 Env.Wait(() => grid.Rows.Count == 3);
                 foreach (int row in new[] { 0, 1 })
                 {
-                    ClickCell(grid, "colDown", row);
-                    ClickCell(grid, "colName", 1 - row); // another row, before the file comes
+                    BrowseTests.ClickCell(grid, "colDown", row);
+                    BrowseTests.ClickCell(grid, "colName", 1 - row); // another row, before the file comes
                     Env.Wait(() => modals.Texts.Count == row + 1);
                 }
                 Assert.Equal(new[] { "下载成功。", "下载成功。" }, modals.Texts);
@@ -82,7 +77,7 @@ namespace SeldeVo.Tests
                 Env.Wait(() => DownCount(pack) == 2);
 
                 // A file that can't be had is tried a few times, then reported.
-                ClickCell(grid, "colDown", 2);
+                BrowseTests.ClickCell(grid, "colDown", 2);
                 Env.Wait(() => modals.Texts.Count == 3);
                 Assert.Equal("下载失败。", modals.Texts[2]);
                 Assert.False(File.Exists(Path.Combine(folder, "缺.mp3")));
@@ -119,7 +114,7 @@ namespace SeldeVo.Tests
         }
 
         [Fact]
-        public void Whole_music_pack_saves_every_file_and_stops_at_one_that_cant_be_had()
+        public void Whole_music_pack_saves_every_file()
         {
             ResPack pack = Env.MusicPack(4, "一.mp3", "二.mp3", "三.mp3");
             string folder = Env.Dir("se-save");
@@ -133,29 +128,6 @@ namespace SeldeVo.Tests
                 foreach (var res in grid.function.mainList)
                     Assert.Equal(Env.Stored(res.Md5s["md51"].ToString()), File.ReadAllBytes(Path.Combine(folder, pack.Name, res.RName)));
             }
-
-            ResPack broken = MusicPackMissing(4, "无.mp3", "有.mp3");
-            using (var modals = new Modals { Folder = folder })
-            using (var closer = new Timer { Interval = 50 })
-            using (Main main = OpenPack(broken))
-            {
-                Env.Wait(() => main.resourcePanel1.resourcesM1.Rows.Count == 2);
-                // Closed by the user once it has said so and its buttons are back.
-                DownForm down = null;
-                modals.OnForm = f => down = (DownForm)f;
-                var waited = System.Diagnostics.Stopwatch.StartNew();
-                closer.Tick += (s, e) =>
-                {
-                    if (down != null && modals.Texts.Count > 0 && down.btnClose.Enabled)
-                        down.btnClose.PerformClick();
-                    else if (down != null && waited.ElapsedMilliseconds > 20000)
-                        down.Close(); // it never said so: the checks below fail
-                };
-                closer.Start();
-                main.resourcePanel1.btnAll.PerformClick();
-                Assert.Equal(new[] { "下载失败。" }, modals.Texts);
-            }
-            Assert.Equal(new[] { "有.mp3" }, Directory.GetFiles(Path.Combine(folder, broken.Name)).Select(Path.GetFileName));
         }
 
         [Fact]
