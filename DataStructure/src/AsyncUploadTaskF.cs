@@ -84,7 +84,7 @@ namespace DataStructure
                 if (_stop) return;
                 // Error codes: -1 hashing, -2 sign server unreachable or bad JSON, -4 upload
                 // failed; server codes come through unchanged.
-                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, -1, "计算文件的MD5失败。"));
+                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, (int)TaskErrorCode.ERR_CALC_MD5, "计算文件的MD5失败。"));
                 return;
             }
 
@@ -94,7 +94,7 @@ namespace DataStructure
             if (data == null)
             {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, -2, "连接签名服务器失败。"));
+                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接签名服务器失败。"));
                 return;
             }
 
@@ -128,7 +128,7 @@ namespace DataStructure
             if (!RENVALOR.OSS.MiniOSS.put_object(bucket, objectname, _fullpath, sign, date, onUploadNotify, onBreakCheck))
             {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, -4, "上传文件失败。"));                
+                AsyncTaskManager.Instance().Notify(_onError, new TaskEventError(this, (int)TaskErrorCode.ERR_UPLOADFILE, "上传文件失败。"));                
                 return;
             }
 

@@ -83,7 +83,7 @@ namespace RENVALOR.AsyncTask
             // Each failure path re-checks _stop so a cancelled task raises no events.
             if (ht == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接签名服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接签名服务器失败。"));
                 return;
             }
             string sRet = (string)ht["ret"];
@@ -102,7 +102,7 @@ namespace RENVALOR.AsyncTask
             MiniOSS.GetObjectInfos gi = MiniOSS.get_object(bucketName, objectName, sign, datetime, onDownloadNotify, onBreakCheck, null);
             if (gi == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -3, "下载文件失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_DOWNFILE, "下载文件失败。"));
                 return;
             }
             // Success is reported even if the task was stopped after the download finished.
@@ -193,14 +193,14 @@ namespace RENVALOR.AsyncTask
             string sContentMD5 = Utils.MD5(_filedata);
             if (sContentMD5 == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -1, "计算文件的MD5失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CALC_MD5, "计算文件的MD5失败。"));
                 return;
             }
             if (_stop) return;
             Hashtable ht = Utils.FetchUrlAsHash(MiniOSS.API_BASE_URL + "o_req_put_sign.php?sessionid=" + _session + "&content_md5=" + sContentMD5 + "&filename=" + Utils.HexEncode(_filename) + "&shared=" + (_shared?1:0));
             if (ht == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接签名服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接签名服务器失败。"));
                 return;
             }
             string sRet = (string)ht["ret"];
@@ -224,7 +224,7 @@ namespace RENVALOR.AsyncTask
             string uploadId = (string)ht["upload_id"];
             if (!MiniOSS.put_object(bucketName, objectName, _filedata, sign, datetime, onUploadNotify, onBreakCheck)) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -4, "上传文件失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_UPLOADFILE, "上传文件失败。"));
                 return;
             }
             if (_stop) return;
@@ -233,7 +233,7 @@ namespace RENVALOR.AsyncTask
             Hashtable ht2 = Utils.FetchUrlAsHash(MiniOSS.API_BASE_URL + "o_put_notify.php?sessionid=" + _session + "&uploadid=" + uploadId);
             if (ht2 == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接通知服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接通知服务器失败。"));
                 return;
             }
             string sRet2 = (string)ht2["ret"];
@@ -253,14 +253,14 @@ namespace RENVALOR.AsyncTask
 			string sContentMD5 = Utils.MD5(_fullpath);
 			if (sContentMD5 == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -1, "计算文件的MD5失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CALC_MD5, "计算文件的MD5失败。"));
 				return;
 			}
             if (_stop) return;
             Hashtable ht = Utils.FetchUrlAsHash(MiniOSS.API_BASE_URL + "o_req_put_sign.php?sessionid=" + _session + "&content_md5=" + sContentMD5 + "&filename=" + Utils.HexEncode(_filename) + "&shared=" + (_shared?1:0));
             if (ht == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接签名服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接签名服务器失败。"));
                 return;
             }
             string sRet = (string)ht["ret"];
@@ -282,14 +282,14 @@ namespace RENVALOR.AsyncTask
             string uploadId = (string)ht["upload_id"];
             if (!MiniOSS.put_object(bucketName, objectName, _fullpath, sign, datetime, onUploadNotify, onBreakCheck)) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -4, "上传文件失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_UPLOADFILE, "上传文件失败。"));
                 return;
             }
             if (_stop) return;
             Hashtable ht2 = Utils.FetchUrlAsHash(MiniOSS.API_BASE_URL + "o_put_notify.php?sessionid=" + _session + "&uploadid=" + uploadId);
             if (ht2 == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接通知服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接通知服务器失败。"));
                 return;
             }
             string sRet2 = (string)ht2["ret"];
@@ -308,7 +308,7 @@ namespace RENVALOR.AsyncTask
             string sContentMD5 = Utils.MD5(_fullpath);
             if (sContentMD5 == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -1, "计算文件的MD5失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CALC_MD5, "计算文件的MD5失败。"));
                 return;
             }
             if (_stop) return;
@@ -316,7 +316,7 @@ namespace RENVALOR.AsyncTask
             Hashtable ht = Utils.FetchUrlAsHash(MiniOSS.API_BASE_URL + "o_req_put_sign.php?op=1&sessionid=" + _session + "&content_md5=" + sContentMD5);
             if (ht == null) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -2, "连接签名服务器失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_CONNECT_SERVER, "连接签名服务器失败。"));
                 return;
             }
             string sRet = (string)ht["ret"];
@@ -340,7 +340,7 @@ namespace RENVALOR.AsyncTask
             // transfer directly.
             if (!MiniOSS.put_object(bucketName, objectName, _fullpath, sign, datetime, onUploadNotify, onBreakCheck)) {
                 if (_stop) return;
-                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, -4, "上传文件失败。"));
+                AsyncTaskManager.Instance().Notify(eventError, new TaskEventError(this, (int)TaskErrorCode.ERR_UPLOADFILE, "上传文件失败。"));
                 return;
             }
             AsyncTaskManager.Instance().Notify(eventSuccess, new TaskEventUploadSuccess(this, length));
