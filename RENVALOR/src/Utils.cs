@@ -117,10 +117,9 @@ namespace RENVALOR
         /// <returns>返回对方输出数据</returns>
         public static Hashtable FetchUrlAsHash(string _url)
         {
-            // Holds the fetched body. Null when the fetch failed; otherwise it is parsed as a JSON
-            // object.
-            string url = FetchUrl(_url);
-            return url == null ? null : JsonToHash(url);
+            // Null when the fetch failed; otherwise the body is parsed as a JSON object.
+            string json = FetchUrl(_url);
+            return json == null ? null : JsonToHash(json);
         }
 
         /// <summary>

@@ -117,12 +117,12 @@ namespace RENVALOR.AsyncTask
 
             string bucketname = (string)ret_Hash["bucketname"];
             string objectname = (string)ret_Hash["objectname"];
-            string sss = (string)ret_Hash["sign"];
+            string sign = (string)ret_Hash["sign"];
             string date = (string)ret_Hash["date"];
 
             // Body bytes arrive through onDownloadNotify into downList, and onBreakCheck lets the
             // download stop once _stop is set.
-            MiniOSS.GetObjectInfos goi = MiniOSS.get_object(bucketname, objectname, sss, date, onDownloadNotify, onBreakCheck, null);
+            MiniOSS.GetObjectInfos goi = MiniOSS.get_object(bucketname, objectname, sign, date, onDownloadNotify, onBreakCheck, null);
             if (goi == null)
             {
                 if (_stop) return;

@@ -368,7 +368,7 @@ namespace RENVALOR.OSS
             /// Connects at once, so DNS or connect failure throws here. The last parameter becomes
             /// the Date header value.
             /// </summary>
-            public Request(string verb, string hostname, string bucketname = null, string resource_path = null, Hashtable resource_args = null, string data = null)
+            public Request(string verb, string hostname, string bucketname = null, string resource_path = null, Hashtable resource_args = null, string date = null)
             {
                 this.verb = verb.ToUpper();
                 this.connect_host = hostname;
@@ -380,7 +380,7 @@ namespace RENVALOR.OSS
                 // "b.host".
                 this.header["Host"] = bucketname == null ? connect_host : bucketname + "." + connect_host;
                 // With no date given, the current UTC time in RFC 1123 form.
-                this.header["Date"] = data == null ? string.Format("{0:R}", DateTime.UtcNow) : data;
+                this.header["Date"] = date == null ? string.Format("{0:R}", DateTime.UtcNow) : date;
 
                 this.request_url = make_request_url(resource_path, resource_args);
 
@@ -519,8 +519,8 @@ namespace RENVALOR.OSS
                 retStr += "\r\n";
                 byte[] buffer = Encoding.UTF8.GetBytes(retStr);
 
-                int sended = this.sock.Send(buffer, buffer.Length, SocketFlags.None);
-                return sended == buffer.Length;
+                int sent = this.sock.Send(buffer, buffer.Length, SocketFlags.None);
+                return sent == buffer.Length;
             }
 
             public int send_body(byte[] data, int iLength = 0)
