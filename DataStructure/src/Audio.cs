@@ -174,7 +174,7 @@ namespace DataStructure
             // Cache folder is "RES" under the user's roaming application data; it is created on
             // demand.
             string userPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\RES\\";
-            BulidDir(userPath);
+            BuildDir(userPath);
 
             return userPath;
         }
@@ -191,7 +191,7 @@ namespace DataStructure
 
        
 
-        private static bool BulidDir(string Path)
+        private static bool BuildDir(string Path)
         {
             try
             {

@@ -14,7 +14,7 @@ namespace DataStructure
     {
 
        // 创建目录
-        public static bool BulidDir(string Path)
+        public static bool BuildDir(string Path)
         {
             try
             {
@@ -217,7 +217,7 @@ namespace DataStructure
         {
             try
             {
-                BulidDir(getFilePath(path));
+                BuildDir(getFilePath(path));
                 // The extension is appended, so pass the path without one; "a\b" is written as
                 // "a\b.jpg".
                 image.Save((path + ".jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
@@ -234,7 +234,7 @@ namespace DataStructure
         {
             try
             {
-                BulidDir(getFilePath(path));
+                BuildDir(getFilePath(path));
                 image.Save((path + ".png").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Png);
                 return true;
             }

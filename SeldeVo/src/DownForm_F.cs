@@ -80,7 +80,7 @@ namespace SeldeVo
                 return;
             }
             savePath = TempVar.getBaseSavePath(currentPack.Type) + currentPack.Name;
-            FileClass.BulidDir(savePath);
+            FileClass.BuildDir(savePath);
             // Count before any save, because a cache hit calls showProResult at once and divides
             // by totalCount.
             getTotal();

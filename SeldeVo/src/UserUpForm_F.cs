@@ -522,7 +522,7 @@ namespace SeldeVo
             }
             foreach (var f in folders)
             {
-                FileClass.BulidDir(rootPath + "\\" + f);
+                FileClass.BuildDir(rootPath + "\\" + f);
             }
             foreach (string f in files)
             {

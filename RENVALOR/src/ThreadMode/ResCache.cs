@@ -47,7 +47,7 @@ namespace ThreadMode
         {
             String storePath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             storePath = storePath + @"\66RPG\AVGOrange\";
-            BulidDir(storePath);
+            BuildDir(storePath);
             return storePath;
         }
 
@@ -120,7 +120,7 @@ namespace ThreadMode
         /// <summary>
         /// True when the folder already exists or was created; false on any error.
         /// </summary>
-        public static bool BulidDir(string Path)
+        public static bool BuildDir(string Path)
         {
             try
             {
