@@ -260,8 +260,7 @@ namespace DataStructure
         {
             FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
             BinaryReader sr = new BinaryReader(file);
-            byte[] h1 = new byte[3];  // ID3v2.x
-            h1 = sr.ReadBytes(3);
+            byte[] h1 = sr.ReadBytes(3);  // ID3v2.x
             string tmp = Encoding.ASCII.GetString(h1).ToUpper();
             sr.Close();
             file.Close();

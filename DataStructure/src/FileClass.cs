@@ -150,11 +150,9 @@ namespace DataStructure
 
 				// 通过前六个字节来判断是否是GIF，过滤掉
             
-                byte[] byImg = new byte[0];
-
                 BinaryReader br = new BinaryReader(stream);
 
-                byImg = br.ReadBytes(6);
+                byte[] byImg = br.ReadBytes(6);
 
                 string strTmpImg = Encoding.ASCII.GetString(byImg);
 
