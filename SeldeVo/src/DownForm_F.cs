@@ -85,17 +85,17 @@ namespace SeldeVo
             // by totalCount.
             getTotal();
             errorCount = 0;
-            conisEnable(false);
+            setButtonsEnabled(false);
             if (isMusic)
             {
                 for (int i = 0; i < listRes.Count; i++)
                 {
                     Resources res = listRes[i];
                     string md5 = res.Md5s["md51"].ToString();
-                    AsyncFetchurlTask a11 = new AsyncFetchurlTask();
+                    AsyncFetchurlTask logTask = new AsyncFetchurlTask();
                     // Fire-and-forget request with no handlers attached; the save below goes ahead
                     // whatever it returns.
-                    a11.load(WebClass.getUpLogStr(res.Id, res.PId, "music"), false);
+                    logTask.load(WebClass.getUpLogStr(res.Id, res.PId, "music"), false);
                     bytes = TempVar.Cache.Get_Byte(md5);
                     if (bytes != null)
                     {
@@ -107,13 +107,13 @@ namespace SeldeVo
                     }
                     else
                     {
-                        AsyncCacheTaskF a13 = new AsyncCacheTaskF
+                        AsyncCacheTaskF cacheTask = new AsyncCacheTaskF
                         {
                             Tag = new object[] { res, md5 }
                         };
-                        a13.eventSuccess += acMusic_eventSuccess;
-                        a13.eventError += acMusic_eventError;
-                        a13.load(WebClass.StrToHex(md5), true, false);
+                        cacheTask.eventSuccess += acMusic_eventSuccess;
+                        cacheTask.eventError += acMusic_eventError;
+                        cacheTask.load(WebClass.StrToHex(md5), true, false);
                     }
                 }
             }
@@ -135,8 +135,8 @@ namespace SeldeVo
                                 Directory.Exists(TempVar.SavePath[currentPack.Type].ToString()))
                             {
                                 string md5 = listRes[i].Md5s[key].ToString();
-                                AsyncFetchurlTask a11 = new AsyncFetchurlTask();
-                                a11.load(WebClass.getUpLogStr(listRes[i].Id, listRes[i].PId, chb.Text), false);
+                                AsyncFetchurlTask logTask = new AsyncFetchurlTask();
+                                logTask.load(WebClass.getUpLogStr(listRes[i].Id, listRes[i].PId, chb.Text), false);
                                 if (TempVar.Cache.Get_Image(md5) != null)
                                 {
                                     // Copy the cached image, because saveImage disposes the bitmap
@@ -148,13 +148,13 @@ namespace SeldeVo
                                 }
                                 else
                                 {
-                                    AsyncCacheTaskF a12 = new AsyncCacheTaskF
+                                    AsyncCacheTaskF cacheTask = new AsyncCacheTaskF
                                     {
                                         Tag = new object[] { listRes[i].Id, md5, listRes[i].ShowName + "_" + chb.Text }
                                     };
-                                    a12.eventSuccess += ac_eventSuccess;
-                                    a12.eventError += ac_eventError;
-                                    a12.load(WebClass.StrToHex(md5), false, false);
+                                    cacheTask.eventSuccess += ac_eventSuccess;
+                                    cacheTask.eventError += ac_eventError;
+                                    cacheTask.load(WebClass.StrToHex(md5), false, false);
                                 }
                             }
                         }
@@ -182,23 +182,22 @@ namespace SeldeVo
         /// </summary>
         private void acMusic_eventError(TaskEvent t)
         {
-            TaskEventFetchurlRaw te = (TaskEventFetchurlRaw)t;
-            object[] tag = (object[])te.Task.Tag;
+            object[] tag = (object[])t.Task.Tag;
             if (downFailed()) return;
-            AsyncCacheTaskF a12 = new AsyncCacheTaskF
+            AsyncCacheTaskF cacheTask = new AsyncCacheTaskF
             {
                 Tag = tag
             };
-            a12.eventSuccess += acMusic_eventSuccess;
-            a12.eventError += acMusic_eventError;
-            a12.load(WebClass.StrToHex(tag[1].ToString()), true, false);
+            cacheTask.eventSuccess += acMusic_eventSuccess;
+            cacheTask.eventError += acMusic_eventError;
+            cacheTask.load(WebClass.StrToHex(tag[1].ToString()), true, false);
         }
 
-        private void conisEnable(bool f)
+        private void setButtonsEnabled(bool enabled)
         {
-            main.panel1.Visible = !f;
-            main.btnDown.Enabled = f;
-            main.btnClose.Enabled = f;
+            main.panel1.Visible = !enabled;
+            main.btnDown.Enabled = enabled;
+            main.btnClose.Enabled = enabled;
         }
 
         private void ac_eventSuccess(TaskEvent t)
@@ -217,16 +216,15 @@ namespace SeldeVo
         /// </summary>
         private void ac_eventError(TaskEvent t)
         {
-            TaskEventError te = (TaskEventError)t;
-            object[] tag = (object[])te.Task.Tag;
+            object[] tag = (object[])t.Task.Tag;
             if (downFailed()) return;
-            AsyncCacheTaskF a12 = new AsyncCacheTaskF
+            AsyncCacheTaskF cacheTask = new AsyncCacheTaskF
             {
                 Tag = tag
             };
-            a12.eventSuccess += ac_eventSuccess;
-            a12.eventError += ac_eventError;
-            a12.load(WebClass.StrToHex(tag[1].ToString()), false, false);
+            cacheTask.eventSuccess += ac_eventSuccess;
+            cacheTask.eventError += ac_eventError;
+            cacheTask.load(WebClass.StrToHex(tag[1].ToString()), false, false);
         }
 
         /// <summary>
@@ -238,7 +236,7 @@ namespace SeldeVo
             if (errorCount == 4)
             {
                 MessageBox.Show("下载失败。", "提示");
-                conisEnable(true);
+                setButtonsEnabled(true);
             }
             return true;
         }
