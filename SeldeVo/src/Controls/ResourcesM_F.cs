@@ -38,18 +38,15 @@ namespace SeldeVo.Controls
         {
             currentPack = pack;
 
-            AsyncFetchurlTask Aft = new AsyncFetchurlTask();
+            AsyncFetchurlTask aft = new AsyncFetchurlTask();
 
-            Aft.eventSuccess += new TaskEventHandler(aft_getResList_eventSuccess);
-
-
-            string url2 = DataStructure.WebClass.getResListByPidStr(pack.Id);
+            aft.eventSuccess += new TaskEventHandler(aft_getResList_eventSuccess);
 
 
-            Aft.eventError += new TaskEventHandler(aft_getResList_eventError);
+            aft.eventError += new TaskEventHandler(aft_getResList_eventError);
 
 
-            Aft.load(url2, false);
+            aft.load(DataStructure.WebClass.getResListByPidStr(pack.Id), false);
         }
 
         /// <summary>
@@ -69,32 +66,32 @@ namespace SeldeVo.Controls
                 mainList = new List<DataStructure.Resources>();
 
 
-                JArray o = (JArray)JsonConvert.DeserializeObject(str_json);
+                JArray rows = (JArray)JsonConvert.DeserializeObject(str_json);
 
 
-                if (o is object)
+                if (rows != null)
                 {
 
 
-                    foreach (JToken jot in o.AsJEnumerable())
+                    foreach (JToken jot in rows.AsJEnumerable())
                     {
 
-                        JObject result3 = (JObject)jot;
+                        JObject item = (JObject)jot;
 
 
-                        Hashtable h2 = new Hashtable();
+                        Hashtable row = new Hashtable();
 
 
-                        foreach (JToken token in result3.AsJEnumerable())
+                        foreach (JToken token in item.AsJEnumerable())
                         {
 
 
                             JProperty property = (JProperty)token;
 
-                            h2[property.Name] = property.Value;
+                            row[property.Name] = property.Value;
                         }
 
-                        mainList.Add(new DataStructure.Resources(h2));
+                        mainList.Add(new DataStructure.Resources(row));
                     }
 
 
@@ -248,13 +245,10 @@ namespace SeldeVo.Controls
                 aft.eventSuccess += new TaskEventHandler(aft_upLog_eventSuccess);
 
 
-                string url2 = DataStructure.WebClass.getUpLogStr(currentRes.Id, currentRes.PId, "music");
-
-
                 aft.eventError += new TaskEventHandler(aft_upLog_eventError);
 
 
-                aft.load(url2, false);
+                aft.load(DataStructure.WebClass.getUpLogStr(currentRes.Id, currentRes.PId, "music"), false);
                 #endregion 
 
                 bytes = Root.TempVar.Cache.Get_Byte(md);
@@ -328,9 +322,7 @@ namespace SeldeVo.Controls
 
         private void saveMusic()
         {
-            bool saveBool = false;
-
-            saveBool = (DataStructure.FileClass.ByteToFile(Root.TempVar.getBaseSavePath(currentPack.Type) + currentRes.RName, bytes));
+            bool saveBool = DataStructure.FileClass.ByteToFile(Root.TempVar.getBaseSavePath(currentPack.Type) + currentRes.RName, bytes);
             //下载完成
             #region
 
@@ -350,8 +342,7 @@ namespace SeldeVo.Controls
 
         private void ac_eventError(TaskEvent t)
         {
-            TaskEventFetchurlRaw ote = (TaskEventFetchurlRaw)t;
-            object[] obj = (object[])ote.Task.Tag;
+            object[] obj = (object[])t.Task.Tag;
             //重试3次仍失败就不再下载
             if (++errorCount > 3)
             {
