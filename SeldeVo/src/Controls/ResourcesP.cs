@@ -135,18 +135,18 @@ namespace SeldeVo.Controls
         /// </summary>
         public int topIndex = -1;
 
-        private void ResourcesC_DrawItem(object sender, DrawListViewItemEventArgs e)
+        private void ResourcesP_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             function.DrawAll(e);
         }
-        private void ResourcesC_SelectedIndexChanged(object sender, EventArgs e)
+        private void ResourcesP_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
-        private void ResourcesC_MouseMove(object sender, MouseEventArgs e)
+        private void ResourcesP_MouseMove(object sender, MouseEventArgs e)
         {
             function.mouseMove(e);
         }
-        private void ResourcesC_MouseLeave(object sender, EventArgs e)
+        private void ResourcesP_MouseLeave(object sender, EventArgs e)
         {
             function.mouseLeave();
         }
@@ -156,10 +156,10 @@ namespace SeldeVo.Controls
             if (function.isInit) return;
             // The item under the point (10,10) near the top-left corner is taken as the top item.
             // The event fires only when its index changes.
-            ListViewItem item4 = GetItemAt(10, 10);
-            if (item4 != null && topIndex != item4.Index)
+            ListViewItem item = GetItemAt(10, 10);
+            if (item != null && topIndex != item.Index)
             {
-                topIndex = item4.Index;
+                topIndex = item.Index;
                 OnTopChange(topIndex, null);
             }
         }
@@ -209,10 +209,10 @@ namespace SeldeVo.Controls
             this.LargeImageList = this.imageList1;
             this.MultiSelect = false;
             this.OwnerDraw = true;
-            this.DrawItem += new DrawListViewItemEventHandler(this.ResourcesC_DrawItem);
-            this.SelectedIndexChanged += new EventHandler(this.ResourcesC_SelectedIndexChanged);
-            this.MouseLeave += new EventHandler(this.ResourcesC_MouseLeave);
-            this.MouseMove += new MouseEventHandler(this.ResourcesC_MouseMove);
+            this.DrawItem += new DrawListViewItemEventHandler(this.ResourcesP_DrawItem);
+            this.SelectedIndexChanged += new EventHandler(this.ResourcesP_SelectedIndexChanged);
+            this.MouseLeave += new EventHandler(this.ResourcesP_MouseLeave);
+            this.MouseMove += new MouseEventHandler(this.ResourcesP_MouseMove);
             this.ResumeLayout(false);
         }
     }

@@ -76,23 +76,23 @@ namespace SeldeVo.Controls
         void aft_getResList_eventSuccess(RENVALOR.AsyncTaskEvent.TaskEvent t)
         {
             RENVALOR.AsyncTaskEvent.TaskEventFetchurl aft = (RENVALOR.AsyncTaskEvent.TaskEventFetchurl)t;
-            String Strsource = aft.content;
+            String json = aft.content;
             // With null content mainList keeps its previous value. With an empty array nothing is
             // rebound; ResourcesP.init has already cleared the old items.
-            if (Strsource != null)
+            if (json != null)
             {
                 mainList = new List<Resources>();
-                JArray jArray = (JArray)JsonConvert.DeserializeObject(Strsource);
+                JArray jArray = (JArray)JsonConvert.DeserializeObject(json);
                 if (jArray != null)
                 {
                     foreach (JObject item in jArray.AsJEnumerable())
                     {
                         Hashtable row = new Hashtable();
-                        foreach (JProperty ite in item.AsJEnumerable())
+                        foreach (JProperty property in item.AsJEnumerable())
                         {
                             // Each JSON property becomes a key in the row, holding its JToken
                             // value.
-                            row[ite.Name] = ite.Value;
+                            row[property.Name] = property.Value;
                         }
                         mainList.Add(new Resources(row));
                     }
@@ -109,15 +109,14 @@ namespace SeldeVo.Controls
         }
         void aft_getResList_eventError(RENVALOR.AsyncTaskEvent.TaskEvent t)
         {
-            RENVALOR.AsyncTaskEvent.TaskEventFetchurl aft = (RENVALOR.AsyncTaskEvent.TaskEventFetchurl)t;
             // A failure issues the same request again with the same pack id, three times at most.
             if (++errorCount > 3) return;
-            int Tag = Convert.ToInt32(t.Task.Tag.ToString());
-            RENVALOR.AsyncTask.AsyncFetchurlTask aft1 = new RENVALOR.AsyncTask.AsyncFetchurlTask();
-            aft1.eventSuccess += new RENVALOR.AsyncTaskEvent.TaskEventHandler(aft_getResList_eventSuccess);
-            aft1.eventError += new RENVALOR.AsyncTaskEvent.TaskEventHandler(aft_getResList_eventError);
-            aft1.Tag = Tag;
-            aft1.load(WebClass.getResListByPidStr(Tag), false);
+            int pid = Convert.ToInt32(t.Task.Tag.ToString());
+            RENVALOR.AsyncTask.AsyncFetchurlTask aft = new RENVALOR.AsyncTask.AsyncFetchurlTask();
+            aft.eventSuccess += new RENVALOR.AsyncTaskEvent.TaskEventHandler(aft_getResList_eventSuccess);
+            aft.eventError += new RENVALOR.AsyncTaskEvent.TaskEventHandler(aft_getResList_eventError);
+            aft.Tag = pid;
+            aft.load(WebClass.getResListByPidStr(pid), false);
         }
         //绑定数据
         public void BindData()
@@ -203,7 +202,6 @@ namespace SeldeVo.Controls
         /// </summary>
         void ac_eventSuccess(RENVALOR.AsyncTaskEvent.TaskEvent t)
         {
-            RENVALOR.AsyncTaskEvent.TaskEventCacheSuccess cs = (RENVALOR.AsyncTaskEvent.TaskEventCacheSuccess)t;
             AsyncCacheTaskF thistask = (AsyncCacheTaskF)t.Task;
             acts.Remove(thistask);
             LoadIndex++;
@@ -333,7 +331,7 @@ namespace SeldeVo.Controls
         {
             foreach (int key in pre_images.Keys)
             {
-                if ((Bitmap)pre_images[key] != null)
+                if (pre_images[key] != null)
                     ((Bitmap)pre_images[key]).Dispose();
             }
         }
@@ -344,14 +342,14 @@ namespace SeldeVo.Controls
             try
             {
                 Rectangle rect = e.Bounds;
-                bool IsMoveing = moveIndex == e.ItemIndex;
+                bool isMoving = moveIndex == e.ItemIndex;
                 if (main.type == 1 || main.type == 2 || main.type == 5)
                 {
-                    drawPic(e.Graphics, rect, e.ItemIndex, IsMoveing);
+                    drawPic(e.Graphics, rect, e.ItemIndex, isMoving);
                 }
                 else if (main.type == 3 || main.type == 4)
                 {
-                    drawMusic(e.Graphics, rect, e.ItemIndex, IsMoveing);
+                    drawMusic(e.Graphics, rect, e.ItemIndex, isMoving);
                 }
             }
             catch
@@ -359,7 +357,7 @@ namespace SeldeVo.Controls
             }
         }
         //绘画图片
-        private void drawPic(Graphics g, Rectangle rect, int index, bool IsMoveing)
+        private void drawPic(Graphics g, Rectangle rect, int index, bool isMoving)
         {
             Resources item = (Resources)main.Items[index].Tag;
             // The drawing area is shifted 13 px right and 2 px down from the item bounds.
@@ -382,7 +380,7 @@ namespace SeldeVo.Controls
             String name = RootClass.getStringByLength(main.Items[index].Text, 
                 main.type == 2 ? 18 : 24);
             Size size = TextRenderer.MeasureText(g, name, font, new Size(0, 0), TextFormatFlags.NoPadding);
-            if (IsMoveing)
+            if (isMoving)
             {
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)))
                     g.FillRectangle(brush, new Rectangle(rt.X, rt.Y, iw, ih));
@@ -396,7 +394,7 @@ namespace SeldeVo.Controls
         }
 
         //绘画音乐
-        private void drawMusic(Graphics g, Rectangle rect, int index, bool IsMoveing)
+        private void drawMusic(Graphics g, Rectangle rect, int index, bool isMoving)
         {
             Resources item = (Resources)main.Items[index].Tag;
             Rectangle rt = new Rectangle(rect.X + 3 + 10, rect.Y + 2, rect.Width - 2, rect.Height - 2);
@@ -408,7 +406,7 @@ namespace SeldeVo.Controls
                 g, name, font,
                 new Size(0, 0),
                 TextFormatFlags.NoPadding);
-            if (IsMoveing)
+            if (isMoving)
             {
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, System.Drawing.Color.White)))
                     g.FillRectangle(brush, new Rectangle(rt.X, rt.Y, iw, ih));
@@ -424,10 +422,7 @@ namespace SeldeVo.Controls
         #endregion
         public int GetViewRect()
         {
-            int[] viewr = new int[2];
             ResourcesP panel = SeldeVo.Root.TempVar.MainForm.resourcePanel1.resourcesP1;
-            var FTL = main.GetItemAt(10, 10);
-            viewr[0] = FTL == null ? mainList.Count - 1 : FTL.Index;
             var wh = panel.Size;
             // Columns times rows, plus one row for a partly visible bottom row. E.g. a 500×300
             // panel with 100×120 items gives 5 × (2 + 1) = 15 items.
