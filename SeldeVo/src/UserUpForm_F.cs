@@ -13,7 +13,6 @@ using RENVALOR;
 using RENVALOR.AsyncTask;
 using RENVALOR.AsyncTaskEvent;
 using AsyncTaskEvent = RENVALOR.AsyncTaskEvent;
-using ImageClass = DataStructure.FileClass;
 using Resources = SeldeVo.Properties.Resources;
 
 namespace SeldeVo
@@ -74,18 +73,18 @@ namespace SeldeVo
             {
                 // The response is an array of objects. Each property name is a type number as a
                 // string ("1".."4") and its value is a JSON array of tag names.
-                JArray Iat = JsonConvert.DeserializeObject(ret) as JArray;
-                if (Iat != null)
+                JArray types = JsonConvert.DeserializeObject(ret) as JArray;
+                if (types != null)
                 {
-                    foreach (JToken jToken in Iat.AsJEnumerable())
+                    foreach (JToken jToken in types.AsJEnumerable())
                     {
-                        JObject jCity = jToken as JObject;
+                        JObject jType = jToken as JObject;
 
-                        foreach (JToken jToken2 in jCity.AsJEnumerable())
+                        foreach (JToken jToken2 in jType.AsJEnumerable())
                         {
-                            JProperty jPpty = (jToken2 as JProperty);
+                            JProperty jProperty = (jToken2 as JProperty);
                             var list = new List<string>();
-                            var tagArray = JsonConvert.DeserializeObject(jPpty.Value.ToString()) as JArray;
+                            var tagArray = JsonConvert.DeserializeObject(jProperty.Value.ToString()) as JArray;
                             foreach (JToken tagToken in tagArray.AsJEnumerable())
                             {
                                 if (tagToken != null)
@@ -93,7 +92,7 @@ namespace SeldeVo
                                     list.Add(tagToken.ToString());
                                 }
                             }
-                            tagListHash[jPpty.Name] = list;
+                            tagListHash[jProperty.Name] = list;
 
                         }
 
@@ -174,7 +173,7 @@ namespace SeldeVo
             OpenFileDialog ofd = new OpenFileDialog();
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                main.picPre.Image = ImageClass.loadImage(ofd.FileName);
+                main.picPre.Image = FileClass.loadImage(ofd.FileName);
                 musicPrePath = ofd.FileName;
             }
             else
@@ -240,7 +239,7 @@ namespace SeldeVo
                 {
                     // SaveImageJpg is given the name without an extension; the next line assumes
                     // the file lands at Default.jpg.
-                    ImageClass.SaveImageJpg(main.picPre.Image, UpPath + "\\Default");//默认图片
+                    FileClass.SaveImageJpg(main.picPre.Image, UpPath + "\\Default");//默认图片
                     musicPrePath = Path.Combine(UpPath, "Default.jpg");
                 }
             }
@@ -297,18 +296,18 @@ namespace SeldeVo
                         string item = d[i];
                         //out base directory's file
                         string[] items = Directory.GetFiles(item);
-                        var newHashtabel = new Hashtable();
+                        var newHashtable = new Hashtable();
                         for (int j = 0; j < items.Length; j++)
                         {
                             if (File.Exists(items[j]))
                             {
                                 //1. 写入hash表
-                                newHashtabel.Add(formatFileName(FileClass.getFileName(items[j])), FileClass.GetMD5HashFromFile(items[j]));
+                                newHashtable.Add(formatFileName(FileClass.getFileName(items[j])), FileClass.GetMD5HashFromFile(items[j]));
                                 //2. 把路径保存下来   
                                 upAllFile.Add(items[j]);
                             }
                         }
-                        upPack.ResList.Add(FileClass.getFileName(item), newHashtabel);
+                        upPack.ResList.Add(FileClass.getFileName(item), newHashtable);
 
                     }
                 }
@@ -345,7 +344,6 @@ namespace SeldeVo
 
         void autF_eventSuccess(AsyncTaskEvent.TaskEvent t)
         {
-            TaskEventUploadSuccess rs = t as TaskEventUploadSuccess;
             successCount++;
             showProResult(FileClass.getFileName(t.Task.Tag + ""));
             showUpResult();
@@ -363,7 +361,7 @@ namespace SeldeVo
                 }
                 return;
             }
-            AsyncUploadTaskF aut = new AsyncUploadTaskF(); ;
+            AsyncUploadTaskF aut = new AsyncUploadTaskF();
             aut.eventError += autF_eventError;
             aut.eventSuccess += autF_eventSuccess;
             aut.Tag = t.Task.Tag + "";
@@ -374,12 +372,12 @@ namespace SeldeVo
         private void showProResult(string name)
         {
             // Truncated percentage, e.g. 3 of 8 gives 37.
-            int speed = (int)((((double)successCount) / ((double)Total)) * 100);
-            if (speed > 100)
+            int percent = (int)((double)successCount / Total * 100);
+            if (percent > 100)
             {
                 return;
             }
-            main.progressBar1.Value = speed;
+            main.progressBar1.Value = percent;
             main.lblNum.Text = successCount + "/" + Total;
             main.lblShow.Text = "正在上传资源：" + name;
         }
@@ -419,13 +417,12 @@ namespace SeldeVo
 
         private List<int> getTidList(CheckedListBox tagList)
         {
-            var vs = new List<int>();
+            var tids = new List<int>();
             for (int i = 0; i < tagList.CheckedItems.Count; i++)
             {
-                int tg = ((tagList.CheckedItems[i] as Controls.ItemEx).tag as PackTag).Id;
-                vs.Add(tg);
+                tids.Add(((tagList.CheckedItems[i] as Controls.ItemEx).tag as PackTag).Id);
             }
-            return vs;
+            return tids;
         }
 
 
@@ -546,7 +543,7 @@ namespace SeldeVo
             //如果有立绘,预览图先处理成jpg 然后删除原图
             if (upPack.Type == 2 && files.Length > 0)
             {
-                Image oimg = ImageClass.loadImage(files[0]);
+                Image oimg = FileClass.loadImage(files[0]);
                 if (oimg == null)
                 {
                     // Returns after the copies are already made, so the size folders stay on disk.
@@ -556,7 +553,7 @@ namespace SeldeVo
                 Graphics gh = Graphics.FromImage(bit);
                 gh.Clear(Color.White);//subsitute Transparents with White
                 gh.DrawImage(oimg, 0, 0);
-                ImageClass.SaveImageJpg(bit, files[0].Replace("." + FileClass.getEndFile(files[0]), ""));
+                FileClass.SaveImageJpg(bit, files[0].Replace("." + FileClass.getEndFile(files[0]), ""));
                 gh.Dispose();
                 bit.Dispose();
                 oimg.Dispose();
