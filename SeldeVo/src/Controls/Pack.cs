@@ -38,7 +38,7 @@ namespace SeldeVo.Controls
         int LVM_SETICONSPACING = 0x1035;      
         public int PWidth = 224;
         public int PHeight = 126;
-        int f = 1;
+        int spanNudge = 1;
         public int topIndex = -1;
         public Pack() 
         {
@@ -55,7 +55,7 @@ namespace SeldeVo.Controls
         /// </summary>
         public Pack(IContainer container)
         {
-            container.Add((IComponent)this);
+            container.Add(this);
             this.InitializeComponent();
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.EnableNotifyMessage, true);
@@ -88,8 +88,8 @@ namespace SeldeVo.Controls
             {
                 // The horizontal spacing alternates between SPAN + 1 and SPAN - 1 on successive
                 // non-empty appends, so each call sends a value different from the previous one.
-                SendMessage(this.Handle, LVM_SETICONSPACING, 0, 65536 * CSPAN + SPAN + f);
-                f = -f;
+                SendMessage(this.Handle, LVM_SETICONSPACING, 0, 65536 * CSPAN + SPAN + spanNudge);
+                spanNudge = -spanNudge;
             }
         }
 

@@ -73,14 +73,14 @@ namespace SeldeVo.Controls
         {
             Label lbl = (Label)sender;
             Font old = lbl.Font;
-            lbl.Font = new Font("微软雅黑", (float)10, FontStyle.Underline);
+            lbl.Font = new Font("微软雅黑", 10, FontStyle.Underline);
             old.Dispose();
         }
         private void l_MouseLeave(object sender, EventArgs e)
         {
             Label lbl = (Label)sender;
             Font old = lbl.Font;
-            lbl.Font = new Font("微软雅黑", (float)10);
+            lbl.Font = new Font("微软雅黑", 10);
             old.Dispose();
         }
         private void tag_Click(object sender, EventArgs e)
