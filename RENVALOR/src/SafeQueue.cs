@@ -35,20 +35,20 @@ namespace RENVALOR
             // Items are moved out under the lock and handled after it is released. A handler may
             // therefore call Enqueue without deadlock, and items added meanwhile wait for the next
             // call.
-            var newObject = new Queue<T>();
+            var taken = new Queue<T>();
             lock (lockobject)
             {
                 while (queue.Count > 0)
                 {
-                    newObject.Enqueue(queue.Dequeue());
+                    taken.Enqueue(queue.Dequeue());
                 }
             }
 
-            while (newObject.Count > 0)
+            while (taken.Count > 0)
             {
                 // If a handler throws, the rest of this batch is lost, since it has already left
                 // the shared queue.
-                handler(newObject.Dequeue());
+                handler(taken.Dequeue());
             }
         }
 
